@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using iTextSharp.text.exceptions;
 using iTextSharp.text.pdf;
+using BadPasswordException = iTextSharp.text.pdf.BadPasswordException;
 
 namespace PDF_to_Image_Converter
 {
@@ -24,14 +25,14 @@ namespace PDF_to_Image_Converter
             PdfReader reader;
             string password;
 
-            PdGVrABO5d = new OpenFileDialog();
-            PdGVrABO5d.Multiselect = true;
-            PdGVrABO5d.Filter = StringTable.StringLookup.GetString(576);
-            PdGVrABO5d.Title = StringTable.StringLookup.GetString(612);
-            if (PdGVrABO5d.ShowDialog() != DialogResult.OK)
+            openFileDialog = new OpenFileDialog();
+            openFileDialog.Multiselect = true;
+            openFileDialog.Filter = StringTable.StringLookup.GetString(576);
+            openFileDialog.Title = StringTable.StringLookup.GetString(612);
+            if (openFileDialog.ShowDialog() != DialogResult.OK)
                 return;
 
-            files = new List<string>(PdGVrABO5d.FileNames);
+            files = new List<string>(openFileDialog.FileNames);
             if (files.Count <= 0)
             {
                 MessageBox.Show(StringTable.StringLookup.GetString(646));
@@ -41,18 +42,18 @@ namespace PDF_to_Image_Converter
             // The temp directory is created first; if the other directory still exists after a
             // delete attempt, the method stops before touching the grid.
             Directory.CreateDirectory(sTempPath);
-            if (Directory.Exists(aOWVCTBXcm))
+            if (Directory.Exists(outputFolder))
             {
                 try
                 {
                     // Directory.Delete without recursion throws on a non-empty directory; the
                     // exception is swallowed and the Exists check below decides.
-                    Directory.Delete(aOWVCTBXcm);
+                    Directory.Delete(outputFolder);
                 }
                 catch (Exception)
                 {
                 }
-                if (Directory.Exists(aOWVCTBXcm))
+                if (Directory.Exists(outputFolder))
                 {
                     MessageBox.Show(string.Concat(new string[]
                     {
@@ -81,9 +82,9 @@ namespace PDF_to_Image_Converter
                     continue;
 
                 onList = false;
-                for (int row = 0; row < G86V3yEVSQ.RowCount; row++)
+                for (int row = 0; row < FileGrid.RowCount; row++)
                 {
-                    DataGridViewRow gridRow = G86V3yEVSQ.Rows[row];
+                    DataGridViewRow gridRow = FileGrid.Rows[row];
                     // A file counts as already listed only when its path matches a row whose cell
                     // under key 880 is empty; rows with a value there do not block re-adding.
                     if (Convert.ToString(gridRow.Cells[StringTable.StringLookup.GetString(862)].Value) == files[index]
@@ -150,13 +151,13 @@ namespace PDF_to_Image_Converter
                 // If any row has a value in the cell under key 880, the whole grid is cleared
                 // before the first new file is added, so old rows of that kind never mix with new
                 // ones.
-                for (int row = 0; row < G86V3yEVSQ.RowCount; row++)
+                for (int row = 0; row < FileGrid.RowCount; row++)
                 {
-                    DataGridViewRow gridRow = G86V3yEVSQ.Rows[row];
+                    DataGridViewRow gridRow = FileGrid.Rows[row];
                     if (gridRow.Cells[StringTable.StringLookup.GetString(880)].Value != null
                         && !string.IsNullOrEmpty(Convert.ToString(gridRow.Cells[StringTable.StringLookup.GetString(880)].Value)))
                     {
-                        G86V3yEVSQ.Rows.Clear();
+                        FileGrid.Rows.Clear();
                         break;
                     }
                 }
@@ -164,8 +165,8 @@ namespace PDF_to_Image_Converter
                 added = true;
                 // Growing RowCount by one appends an empty row, which is then filled through its
                 // index.
-                G86V3yEVSQ.RowCount = G86V3yEVSQ.RowCount + 1;
-                DataGridViewRow newRow = G86V3yEVSQ.Rows[G86V3yEVSQ.RowCount - 1];
+                FileGrid.RowCount = FileGrid.RowCount + 1;
+                DataGridViewRow newRow = FileGrid.Rows[FileGrid.RowCount - 1];
                 // GetPageCount is called a second time here, so each added file is opened three
                 // times in all.
                 newRow.Cells[StringTable.StringLookup.GetString(916)].Value = GetPageCount(files[index], password);
@@ -175,11 +176,11 @@ namespace PDF_to_Image_Converter
                 {
                     // The lock icon and the stored password are set only for files that needed a
                     // password.
-                    newRow.Cells[StringTable.StringLookup.GetString(960)].Value = My.Resources.Resources.Lock;
+                    newRow.Cells[StringTable.StringLookup.GetString(960)].Value = Properties.Resources.Lock;
                     newRow.Cells[StringTable.StringLookup.GetString(976)].Value = password.Trim();
                 }
                 newRow.Height = 24;
-                for (int column = 0; column < G86V3yEVSQ.ColumnCount; column++)
+                for (int column = 0; column < FileGrid.ColumnCount; column++)
                 {
                     newRow.Cells[column].Style.BackColor = Color.White;
                     newRow.Cells[column].Style.ForeColor = Color.Black;
@@ -190,10 +191,10 @@ namespace PDF_to_Image_Converter
             // summary message is shown.
             if (added)
             {
-                if (G86V3yEVSQ.RowCount > 0)
+                if (FileGrid.RowCount > 0)
                 {
-                    G86V3yEVSQ.ClearSelection();
-                    G86V3yEVSQ.Rows[G86V3yEVSQ.RowCount - 1].Selected = true;
+                    FileGrid.ClearSelection();
+                    FileGrid.Rows[FileGrid.RowCount - 1].Selected = true;
                     SetControlsEnabled(true);
                 }
                 return;
@@ -201,13 +202,13 @@ namespace PDF_to_Image_Converter
 
             // When nothing was added, one message is shown if any picked path is already in the
             // grid and a different one otherwise; the first match returns at once.
-            if (files.Count > 0 && G86V3yEVSQ.RowCount > 0)
+            if (files.Count > 0 && FileGrid.RowCount > 0)
             {
                 for (int fileIndex = 0; fileIndex < files.Count; fileIndex++)
                 {
-                    for (int row = 0; row < G86V3yEVSQ.RowCount; row++)
+                    for (int row = 0; row < FileGrid.RowCount; row++)
                     {
-                        if (Convert.ToString(G86V3yEVSQ.Rows[row].Cells[StringTable.StringLookup.GetString(862)].Value) == files[fileIndex])
+                        if (Convert.ToString(FileGrid.Rows[row].Cells[StringTable.StringLookup.GetString(862)].Value) == files[fileIndex])
                         {
                             MessageBox.Show(StringTable.StringLookup.GetString(996));
                             return;

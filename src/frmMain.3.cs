@@ -233,7 +233,7 @@ namespace PDF_to_Image_Converter
 					{
 						if (10 < GetDirectories(CombinePath(GetTempPath(), StringTable.StringLookup.Get(3954))).Length)
 						{
-							ClearFolder(CombinePath(GetTempPath(), StringTable.StringLookup.Get(3954)));
+							EmptyDir(CombinePath(GetTempPath(), StringTable.StringLookup.Get(3954)));
 						}
 					}
 					catch (Exception)

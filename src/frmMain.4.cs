@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.exceptions;
 using iTextSharp.text.pdf;
+using BadPasswordException = iTextSharp.text.pdf.BadPasswordException;
 
 namespace PDF_to_Image_Converter
 {

@@ -223,7 +223,7 @@ namespace PDF_to_Image_Converter
             {
                 // Only the current page is converted, passed as 1-based first and last page
                 // numbers.
-                Process.Start(Path.Combine(RTCVsos6fb, StringTable.StringLookup.f1tKRyqx1G(3874)), String.Concat(new object[]
+                Process.Start(Path.Combine(dataFolder, StringTable.StringLookup.f1tKRyqx1G(3874)), String.Concat(new object[]
                 {
                     StringTable.StringLookup.f1tKRyqx1G(4158), this.CurrentPage + 1u,
                     StringTable.StringLookup.f1tKRyqx1G(4176), this.CurrentPage + 1u,
@@ -235,7 +235,7 @@ namespace PDF_to_Image_Converter
                 return;
             }
 
-            Process.Start(Path.Combine(RTCVsos6fb, StringTable.StringLookup.f1tKRyqx1G(3874)), String.Concat(new object[]
+            Process.Start(Path.Combine(dataFolder, StringTable.StringLookup.f1tKRyqx1G(3874)), String.Concat(new object[]
             {
                 StringTable.StringLookup.f1tKRyqx1G(4158), this.CurrentPage + 1u,
                 StringTable.StringLookup.f1tKRyqx1G(4176), this.CurrentPage + 1u,

@@ -20,9 +20,9 @@ namespace PDF_to_Image_Converter
             // The folder is checked before the dialog and again after it, so a dialog that returns
             // OK with an unusable path still ends with the all-pages option reset and no grid
             // change.
-            if (dZPAIyRYbk6iRo1hQp(LQ2CaparIC.SelectedPath))
+            if (dZPAIyRYbk6iRo1hQp(outputFolderDialog.SelectedPath))
             {
-                if (DialogResult.OK != LQ2CaparIC.ShowDialog())
+                if (DialogResult.OK != outputFolderDialog.ShowDialog())
                 {
                     // On cancel, the all-pages option is set back on. Every early exit in this
                     // branch does the same, so the form is never left on the folder choice without
@@ -31,25 +31,25 @@ namespace PDF_to_Image_Converter
                     return;
                 }
 
-                if (dZPAIyRYbk6iRo1hQp(LQ2CaparIC.SelectedPath))
+                if (dZPAIyRYbk6iRo1hQp(outputFolderDialog.SelectedPath))
                 {
-                    MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + LQ2CaparIC.SelectedPath);
+                    MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + outputFolderDialog.SelectedPath);
                     AllPagesOption.Checked = true;
                     return;
                 }
 
                 // The transformed folder path is checked twice, once by each of two separate
                 // predicates. Either failing aborts before any grid cell is written.
-                if (dZPAIyRYbk6iRo1hQp(A8o12lhNeOhDES4trXX(LQ2CaparIC.SelectedPath)))
+                if (dZPAIyRYbk6iRo1hQp(A8o12lhNeOhDES4trXX(outputFolderDialog.SelectedPath)))
                 {
-                    MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + A8o12lhNeOhDES4trXX(LQ2CaparIC.SelectedPath));
+                    MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + A8o12lhNeOhDES4trXX(outputFolderDialog.SelectedPath));
                     AllPagesOption.Checked = true;
                     return;
                 }
 
-                if (!u0aGBEhI994f3uUMTaB(A8o12lhNeOhDES4trXX(LQ2CaparIC.SelectedPath)))
+                if (!u0aGBEhI994f3uUMTaB(A8o12lhNeOhDES4trXX(outputFolderDialog.SelectedPath)))
                 {
-                    MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + A8o12lhNeOhDES4trXX(LQ2CaparIC.SelectedPath));
+                    MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + A8o12lhNeOhDES4trXX(outputFolderDialog.SelectedPath));
                     AllPagesOption.Checked = true;
                     return;
                 }
@@ -57,7 +57,7 @@ namespace PDF_to_Image_Converter
 
             // The status line shows the folder at the start of the loop. If rows exist, it is
             // overwritten at the end.
-            StatusLabel.Text = A8o12lhNeOhDES4trXX(LQ2CaparIC.SelectedPath);
+            StatusLabel.Text = A8o12lhNeOhDES4trXX(outputFolderDialog.SelectedPath);
 
             // The row count is read again on every pass, so a change to the grid during the loop
             // changes how many rows are visited.
@@ -66,7 +66,7 @@ namespace PDF_to_Image_Converter
                 var cells = c1Bxy9hejSwnSL5PtyY(K5sDBPzNFiILXI36Na(DLLiSYugx6vuwTE57x(FileGrid), intDataGridRow));
                 // The output base joins the chosen folder with a name taken from each row's own
                 // cell. All format branches below start from it.
-                var outputBase = vQUDc0h53Taos8gX35w(A8o12lhNeOhDES4trXX(LQ2CaparIC.SelectedPath), jpFyQihZPyfWelIbNYG(vxlwhnhsu2Ds2L4kG00(K4lKQ2hhs93jal6AG1h(cells, StringTable.StringLookup.f1tKRyqx1G(940)))));
+                var outputBase = vQUDc0h53Taos8gX35w(A8o12lhNeOhDES4trXX(outputFolderDialog.SelectedPath), jpFyQihZPyfWelIbNYG(vxlwhnhsu2Ds2L4kG00(K4lKQ2hhs93jal6AG1h(cells, StringTable.StringLookup.f1tKRyqx1G(940)))));
 
                 // These checks are separate ifs, not else-ifs. If several options are checked,
                 // each one writes the same target cell in turn, and the last checked option in
@@ -117,7 +117,7 @@ namespace PDF_to_Image_Converter
                 return;
             }
 
-            zmU7mWsBZsFS3uSCRfK(LQ2CaparIC, string.Empty);
+            zmU7mWsBZsFS3uSCRfK(outputFolderDialog, string.Empty);
 
             // With no rows there is no source to place targets beside, so only a status message is
             // shown.

@@ -153,7 +153,7 @@ namespace PDF_to_Image_Converter
 		/// ab-12 " becomes the prefix plus "AB12". A result is returned only if something was
 		/// appended. Otherwise, or on any error, the fixed fallback string is returned.
 		/// </summary>
-		private static string GetHardwareId()
+		internal static string GetHardwareId()
 		{
 			string str2 = StringTable.StringLookup.GetString(4698);
 			try

@@ -23,7 +23,7 @@ namespace PDF_to_Image_Converter {
                 try {
                     // The temp folder is emptied before each document so that page images left
                     // from an earlier row can't be taken for this document's pages.
-                    ClearTempFolder(sTempPath);
+                    EmptyDir(sTempPath);
                     ProgressPercent = 0u;
                     // Progress state is reset per row: the row index goes into FileWeight and the
                     // page index into PageTotalOffset.
@@ -43,15 +43,15 @@ namespace PDF_to_Image_Converter {
                     if (allPagesRadioButton.Checked) {
                         extraOption = StringTable.StringLookup.GetString(4592);
                     }
-                    string converterPath = Path.Combine(ToolsFolder, StringTable.StringLookup.GetString(3874));
+                    string converterPath = Path.Combine(dataFolder, StringTable.StringLookup.GetString(3874));
                     // A null password and an empty password produce the same argument list. Only a
                     // non-empty value adds the password argument ahead of the input path.
                     if (passwordCell.Value == null) {
-                        RunProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
+                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
                     } else if (string.IsNullOrEmpty(Convert.ToString(passwordCell.Value))) {
-                        RunProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
+                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
                     } else {
-                        RunProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4220), Convert.ToString(row.Cells[StringTable.StringLookup.GetString(976)].Value), StringTable.StringLookup.GetString(4196), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
+                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4220), Convert.ToString(row.Cells[StringTable.StringLookup.GetString(976)].Value), StringTable.StringLookup.GetString(4196), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
                     }
                     string firstPagePath = string.Concat(OutputFolder, StringTable.StringLookup.GetString(3966), 1.ToString(StringTable.StringLookup.GetString(4052)), StringTable.StringLookup.GetString(4068));
                     // If page 1 was not rendered, the external tool is taken to have failed for
@@ -242,7 +242,7 @@ namespace PDF_to_Image_Converter {
                         FreeImage.Unload(pageImage);
                         pageImage.SetNull();
                     }
-                    ClearTempFolder(sTempPath);
+                    EmptyDir(sTempPath);
                     if (RadioEvenPages.Checked || PngOption.Checked || JpegOption.Checked || GifOption.Checked || BmpOption.Checked && formatOptionSix.Checked) {
                         // Success is judged by whether page 1's output loads back, not by the save
                         // calls alone.
@@ -280,7 +280,7 @@ namespace PDF_to_Image_Converter {
                         pageImage.SetNull();
                     } catch (Exception) {
                     }
-                    ClearTempFolder(sTempPath);
+                    EmptyDir(sTempPath);
                     if (BmpOption.Checked && colorRadioButton.Checked) {
                         // The path is rebuilt from the row cells rather than reusing
                         // multiPagePath, because the failure may have happened before that

@@ -1,5 +1,6 @@
 using iTextSharp.text.exceptions;
 using iTextSharp.text.pdf;
+using BadPasswordException = iTextSharp.text.pdf.BadPasswordException;
 using System;
 using System.ComponentModel;
 using System.Drawing;

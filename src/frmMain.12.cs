@@ -27,11 +27,7 @@ namespace PDF_to_Image_Converter
         private static string Q5q72D8E45j6esdnOq(string a, string b) { return string.Concat(a, b); }
 
         // A path without its extension; its folder is kept.
-        private static string jpFyQihZPyfWelIbNYG(object path)
-        {
-            string value = Convert.ToString(path);
-            return Path.Combine(Path.GetDirectoryName(value), Path.GetFileNameWithoutExtension(value));
-        }
+        private static string jpFyQihZPyfWelIbNYG(object path) { return Path.ChangeExtension(Convert.ToString(path), null); }
 
         // The chosen folder joined with the file name of a path.
         private static string vQUDc0h53Taos8gX35w(string folder, string path) { return Path.Combine(folder, Path.GetFileName(path)); }

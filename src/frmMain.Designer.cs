@@ -238,14 +238,14 @@ namespace PDF_to_Image_Converter
             this.FileGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.FileGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.filePathColumn,
+            this.messageColumn,
             this.statusIconColumn,
             this.sourceIconColumn,
             this.fileNameColumn,
             this.pageNumberColumn,
             this.statusColumn,
             this.targetIconColumn,
-            this.fileSizeColumn,
-            this.messageColumn});
+            this.fileSizeColumn});
             this.FileGrid.Location = new System.Drawing.Point(8, 18);
             this.FileGrid.MultiSelect = true;
             this.FileGrid.Name = "FileGrid";

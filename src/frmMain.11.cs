@@ -58,7 +58,6 @@ namespace PDF_to_Image_Converter
 			}
 			// The progress window is disposed when a conversion completes, so each run gets a new one.
 			objfrmProgressConversion = new frmProgress();
-			objfrmProgressConversion.ProgressBar.Width = objfrmProgressConversion.grpProgressBar.Width - 12;
 			conversionWorker.RunWorkerAsync();
 			progressTimer.Start();
 			if (!objfrmProgressConversion.IsDisposed)

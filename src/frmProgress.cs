@@ -79,7 +79,7 @@ namespace PDF_to_Image_Converter
 			btnCancel.UseVisualStyleBackColor = true;
 			AutoScaleDimensions = new SizeF(6f, 13f);
 			AutoScaleMode = AutoScaleMode.Font;
-			ClientSize = new Size(384, 141);
+			ClientSize = new Size(384, 150);
 			ControlBox = false;
 			Controls.Add(btnCancel);
 			Controls.Add(grpProgressBar);

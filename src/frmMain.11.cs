@@ -60,10 +60,8 @@ namespace PDF_to_Image_Converter
 			objfrmProgressConversion = new frmProgress();
 			conversionWorker.RunWorkerAsync();
 			progressTimer.Start();
-			if (!objfrmProgressConversion.IsDisposed)
-			{
-				objfrmProgressConversion.ShowDialog(this);
-			}
+			// The worker's completion is handled inside this modal loop, where it closes the window.
+			objfrmProgressConversion.ShowDialog(this);
 			progressTimer.Stop();
 		}
 

@@ -217,9 +217,11 @@ namespace PDF_to_Image_Converter
 
                 FreeImageAPI.FreeImage.SetDotsPerMeterY(dib, Convert.ToUInt32(3937.5));
                 
-                // Rescale returns a new bitmap and the source bitmap is not unloaded here; only
-                // the rescaled one is unloaded below.
-                dib =  FreeImageAPI.FreeImage.Rescale(dib, ImageView.Width, ImageView.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+                // Rescale returns a new bitmap; the source bitmap is unloaded here and the
+                // rescaled one below.
+                FreeImageAPI.FIBITMAP dibLoaded = dib;
+                dib =  FreeImageAPI.FreeImage.Rescale(dibLoaded, ImageView.Width, ImageView.Height, FreeImageAPI.FREE_IMAGE_FILTER.FILTER_LANCZOS3);
+                FreeImageAPI.FreeImage.Unload(dibLoaded);
 
                 if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, dib, outputFolder, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION))
                     throw new System.Exception();
@@ -231,10 +233,11 @@ namespace PDF_to_Image_Converter
                 dib.SetNull();
                 
                 // The image is loaded from a stream that is then disposed, and the file is deleted
-                // right after, so the shown Image must not need its source afterwards.
+                // right after, so the shown Image is a copy that does not need its source.
                 clsFile = new FileStream(outputFolder, FileMode.Open, FileAccess.Read);
 
-                ImageView.Image = Image.FromStream(clsFile);
+                using (Image streamImage = Image.FromStream(clsFile))
+                    ImageView.Image = new Bitmap(streamImage);
 
                 clsFile.Dispose();
                 
@@ -560,7 +563,7 @@ namespace PDF_to_Image_Converter
                 objHostsToPing.Add(StringTable.StringLookup.f1tKRyqx1G(5306));
                 objHostsToPing.Add(StringTable.StringLookup.f1tKRyqx1G(5338));
 
-                System.Net.NetworkInformation.Ping clsPing = new System.Net.NetworkInformation.Ping();
+                using System.Net.NetworkInformation.Ping clsPing = new System.Net.NetworkInformation.Ping();
 
                 foreach (string strHost in objHostsToPing)
                 {
@@ -650,7 +653,7 @@ namespace PDF_to_Image_Converter
             {
                 if (!string.IsNullOrEmpty(sPassword))
                 {
-                    objReader = new iTextSharp.text.pdf.PdfReader(sFilename, System.Text.Encoding.ASCII.GetBytes(sPassword));
+                    objReader = new iTextSharp.text.pdf.PdfReader(sFilename, System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(sPassword));
                 }
 
                 else
@@ -661,7 +664,7 @@ namespace PDF_to_Image_Converter
                     }
                     catch
                     {
-                        objReader = new iTextSharp.text.pdf.PdfReader(sFilename, System.Text.Encoding.ASCII.GetBytes(sPassword));
+                        objReader = new iTextSharp.text.pdf.PdfReader(sFilename, System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(sPassword));
                     }
                 }
 

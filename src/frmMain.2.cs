@@ -25,6 +25,7 @@ namespace PDF_to_Image_Converter
             PdfReader reader;
             string password;
 
+            openFileDialog.Dispose();
             openFileDialog = new OpenFileDialog();
             openFileDialog.Multiselect = true;
             openFileDialog.Filter = StringTable.StringLookup.GetString(576);
@@ -118,7 +119,7 @@ namespace PDF_to_Image_Converter
                     catch
                     {
                     }
-                    frmPassword passwordForm = new frmPassword();
+                    using frmPassword passwordForm = new frmPassword();
                     passwordForm.sFile = files[index];
                     passwordForm.ShowDialog(this);
                     // An empty password box, whether cancelled or left blank, skips the file with
@@ -177,7 +178,7 @@ namespace PDF_to_Image_Converter
                     // The lock icon and the stored password are set only for files that needed a
                     // password.
                     newRow.Cells[StringTable.StringLookup.GetString(960)].Value = Properties.Resources.Lock;
-                    newRow.Cells[StringTable.StringLookup.GetString(976)].Value = password.Trim();
+                    newRow.Cells[StringTable.StringLookup.GetString(976)].Value = password;
                 }
                 newRow.Height = 24;
                 for (int column = 0; column < FileGrid.ColumnCount; column++)

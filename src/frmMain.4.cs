@@ -146,7 +146,7 @@ namespace PDF_to_Image_Converter
                     }
                     catch { }
 
-                    frmPassword objPassword = new frmPassword();
+                    using frmPassword objPassword = new frmPassword();
                     objPassword.sFile = lstFiles[iFileCntr];
                     objPassword.ShowDialog(this);
 

@@ -51,11 +51,11 @@ namespace PDF_to_Image_Converter
                 PdfReader reader = null;
                 try
                 {
-                    if (!String.IsNullOrEmpty(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()))
+                    if (!String.IsNullOrEmpty(Convert.ToString(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value)))
                     {
-                        // The password is passed to PdfReader as UTF-16 bytes of the cell text.
+                        // The password is passed to PdfReader as Latin-1 bytes of the cell text.
                         reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value.ToString(),
-                            Encoding.Unicode.GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()));
+                            Encoding.GetEncoding("ISO-8859-1").GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()));
                     }
                     else
                     {
@@ -68,7 +68,7 @@ namespace PDF_to_Image_Converter
                         catch
                         {
                             reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value.ToString(),
-                                Encoding.Unicode.GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()));
+                                Encoding.GetEncoding("ISO-8859-1").GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()));
                         }
                     }
 

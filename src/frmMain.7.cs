@@ -117,19 +117,19 @@ namespace PDF_to_Image_Converter
             {
                 if (!string.IsNullOrEmpty(Convert.ToString(FileGrid.SelectedRows[0].Cells[StringTable.StringLookup.GetString(976)].Value)))
                 {
-                    reader = new PdfReader(Convert.ToString(FileGrid.SelectedRows[0].Cells["OriginalFile"].Value), Encoding.ASCII.GetBytes(Convert.ToString(FileGrid.SelectedRows[0].Cells[StringTable.StringLookup.GetString(976)].Value)));
+                    reader = new PdfReader(Convert.ToString(FileGrid.SelectedRows[0].Cells["OriginalFile"].Value), Encoding.GetEncoding("ISO-8859-1").GetBytes(Convert.ToString(FileGrid.SelectedRows[0].Cells[StringTable.StringLookup.GetString(976)].Value)));
                 }
                 else
                 {
                     // With no password given, the file is opened plainly first. The fallback
-                    // retries with the ASCII bytes of that same empty password cell.
+                    // retries with the Latin-1 bytes of that same empty password cell.
                     try
                     {
                         reader = new PdfReader(Convert.ToString(FileGrid.SelectedRows[0].Cells["OriginalFile"].Value));
                     }
                     catch
                     {
-                        reader = new PdfReader(Convert.ToString(FileGrid.SelectedRows[0].Cells["OriginalFile"].Value), Encoding.ASCII.GetBytes(Convert.ToString(FileGrid.SelectedRows[0].Cells[StringTable.StringLookup.GetString(976)].Value)));
+                        reader = new PdfReader(Convert.ToString(FileGrid.SelectedRows[0].Cells["OriginalFile"].Value), Encoding.GetEncoding("ISO-8859-1").GetBytes(Convert.ToString(FileGrid.SelectedRows[0].Cells[StringTable.StringLookup.GetString(976)].Value)));
                     }
                 }
                 // Starts one step above the current value, capped at the maximum, so a scale that

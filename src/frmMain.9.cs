@@ -86,7 +86,7 @@ namespace PDF_to_Image_Converter
 
 			if (t == StringTable.StringLookup.GetString(4406))
 			{
-				DataGridViewRow row = this.FileGrid.Rows[this.FileGrid.CurrentCellAddress.Y];
+				DataGridViewRow row = this.FileGrid.Rows[o.RowIndex];
 				if (frmMain.clsMessages.sPDFConverted == Convert.ToString(row.Cells[StringTable.StringLookup.GetString(880)].Value))
 				{
 					object g = row.Cells[StringTable.StringLookup.GetString(4238)].Value;

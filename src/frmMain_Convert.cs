@@ -29,7 +29,7 @@ namespace PDF_to_Image_Converter {
                     // page index into PageTotalOffset.
                     FileWeight = Convert.ToUInt32(t);
                     OutputPrefix = Convert.ToString(row.Cells[StringTable.StringLookup.GetString(862)].Value);
-                    DataGridViewCell passwordCell = FileGrid.SelectedRows[0].Cells[StringTable.StringLookup.GetString(976)];
+                    DataGridViewCell passwordCell = row.Cells[StringTable.StringLookup.GetString(976)];
                     pageCount = GetPageCount(OutputPrefix, Convert.ToString(passwordCell.Value));
                     // The page count is read before the readiness check. A row that fails here
                     // only gets a red status, and the loop moves on to the next row.
@@ -77,6 +77,7 @@ namespace PDF_to_Image_Converter {
                         statusCell.Style.SelectionForeColor = Color.Red;
                         continue;
                     }
+                    bool pageMissing = false;
                     // The multipage file sits in the output folder. Its name is the input's name
                     // without extension, followed by the lowercased text of BmpOption.
                     string multiPagePath = Path.GetFullPath(string.Concat(Path.Combine(outputDir, Path.GetFileNameWithoutExtension(OutputPrefix)), StringTable.StringLookup.GetString(122), BmpOption.Text.ToLower()));
@@ -87,6 +88,7 @@ namespace PDF_to_Image_Converter {
                             statusCell.Value = clsMessages.sFileCreateFail;
                             statusCell.Style.ForeColor = Color.Red;
                             statusCell.Style.SelectionForeColor = Color.Red;
+                            pageMissing = true;
                             break;
                         }
                         Bitmap bitmap;
@@ -162,7 +164,9 @@ namespace PDF_to_Image_Converter {
                             // GIF output always needs a palette, so it is quantized at once and
                             // the throw skips the slow pixel scan.
                             if (GifOption.Checked) {
-                                pageImage = FreeImage.ColorQuantize(pageImage, FREE_IMAGE_QUANTIZE.FIQ_WUQUANT);
+                                FIBITMAP quantizedGifImage = FreeImage.ColorQuantize(pageImage, FREE_IMAGE_QUANTIZE.FIQ_WUQUANT);
+                                FreeImage.Unload(pageImage);
+                                pageImage = quantizedGifImage;
                                 throw new Exception();
                             }
                             List<int> intColors = new List<int>();
@@ -179,7 +183,9 @@ namespace PDF_to_Image_Converter {
                                 if (256 < intColors.Count) throw new Exception();
                             }
                             bitmap.Dispose();
-                            pageImage = FreeImage.ColorQuantize(pageImage, FREE_IMAGE_QUANTIZE.FIQ_WUQUANT);
+                            FIBITMAP quantizedImage = FreeImage.ColorQuantize(pageImage, FREE_IMAGE_QUANTIZE.FIQ_WUQUANT);
+                            FreeImage.Unload(pageImage);
+                            pageImage = quantizedImage;
                         } catch (Exception) {
                             try {
                                 bitmap.Dispose();
@@ -243,6 +249,7 @@ namespace PDF_to_Image_Converter {
                         pageImage.SetNull();
                     }
                     EmptyDir(sTempPath);
+                    if (pageMissing) continue;
                     if (RadioEvenPages.Checked || PngOption.Checked || JpegOption.Checked || GifOption.Checked || BmpOption.Checked && formatOptionSix.Checked) {
                         // Success is judged by whether page 1's output loads back, not by the save
                         // calls alone.

@@ -39,9 +39,9 @@ namespace PDF_to_Image_Converter
 		{
 			try
 			{
-				// Opening the file is the password check; the text is encoded as ASCII, so
-				// characters outside ASCII become '?'.
-				pdfReader = new PdfReader(sFile, Encoding.ASCII.GetBytes(txtPassword.Text));
+				// Opening the file is the password check; the text is encoded as Latin-1, as a
+				// PDF's password is.
+				pdfReader = new PdfReader(sFile, Encoding.GetEncoding("ISO-8859-1").GetBytes(txtPassword.Text));
 				pdfReader.Close();
 				Close();
 			}

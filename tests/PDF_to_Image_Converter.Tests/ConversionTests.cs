@@ -1,6 +1,8 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PDF_to_Image_Converter.Tests
@@ -14,6 +16,21 @@ namespace PDF_to_Image_Converter.Tests
             string path = Path.Combine(folder, name);
             File.WriteAllText(path, text);
             return path;
+        }
+
+        [Fact]
+        public void Conversion_counts_the_pages_of_each_row_with_that_row_s_password_even_with_no_row_selected()
+        {
+            frmMain.sTempPath = Ui.NewFolder();
+            using (var main = new frmMain())
+            {
+                var grid = Ui.Get<DataGridView>(main, "FileGrid");
+                grid.RowCount = 1;
+                grid.Rows[0].Cells[Ui.Hidden(862)].Value = Ui.MakePdf(folder, 3);
+                grid.ClearSelection();
+                Ui.Call(main, "ConvertPdfPages", null, new DoWorkEventArgs(null));
+                Assert.Equal(3u, Ui.Get<uint>(main, "pageCount"));
+            }
         }
 
         [Fact]

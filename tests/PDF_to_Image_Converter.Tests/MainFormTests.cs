@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -36,6 +39,53 @@ namespace PDF_to_Image_Converter.Tests
             Ui.Drive(() => Ui.Call(box, "OnLeave", EventArgs.Empty));
             Assert.Equal(6, bar.Value);
             Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
+        public void Preview_size_of_an_encrypted_first_row_follows_the_dpi_box()
+        {
+            // Every column key is hidden and so the same: the first row's path cell is also its
+            // password cell, which makes the file's password its own path.
+            string pdf = Path.Combine(Ui.NewFolder(), "preview.pdf");
+            Ui.MakePdf(Path.GetDirectoryName(pdf), 1, pdf, Path.GetFileName(pdf));
+            var grid = Control<DataGridView>("FileGrid");
+            grid.RowCount = 1;
+            grid.Rows[0].Cells[Ui.Hidden(976)].Value = pdf;
+            Control<TextBox>("DpiTextBox").Text = "72";
+            // An A4 page at 72 DPI: width, the hidden separator, height.
+            Assert.Equal("595842", Control<Label>("StatusLabel3").Text);
+        }
+
+        [Fact]
+        public void Selecting_a_row_previews_its_first_page_scaled_to_the_view_and_removes_the_files()
+        {
+            // The folders the start-up sets; the renderer is not here, so its page file is made
+            // beforehand under the name the preview reads.
+            string folder = Ui.NewFolder();
+            Ui.Set(main, "dataFolder", folder);
+            Ui.Set(main, "OutputFolder", Path.Combine(folder, "page"));
+            Ui.Set(main, "outputFolder", Path.Combine(folder, "preview.png"));
+            string page = Path.Combine(folder, "page" + Ui.Hidden(3966) + 1.ToString(Ui.Hidden(4052)) + Ui.Hidden(4068));
+            using (var bitmap = new Bitmap(300, 400))
+            {
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                    graphics.Clear(Color.Red);
+                bitmap.Save(page, ImageFormat.Png);
+            }
+            var grid = Control<DataGridView>("FileGrid");
+            grid.RowCount = 1;
+            grid.ClearSelection();
+            string pdf = Ui.MakePdf(folder, 2);
+            grid.Rows[0].Cells["OriginalFile"].Value = pdf;
+            grid.Rows[0].Cells[Ui.Hidden(862)].Value = pdf;
+            Ui.Drive(() => grid.Rows[0].Selected = true);
+            var view = Control<PictureBox>("ImageView");
+            Assert.Equal(view.Size, view.Image.Size);
+            using (var shown = new Bitmap(view.Image))
+                Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(shown.Width / 2, shown.Height / 2).ToArgb());
+            Assert.False(File.Exists(page) || File.Exists(Path.Combine(folder, "preview.png")));
+            // The first of two pages: the forward buttons only.
+            Assert.True(Control<Button>("ZoomInButton").Enabled && !Control<Button>("ZoomOutButton").Enabled);
         }
 
         [Theory]

@@ -19,20 +19,22 @@ namespace PDF_to_Image_Converter.Tests
             return window;
         }
 
-        [Fact]
-        public void Password_window_closes_on_the_right_password_and_keeps_it()
+        [Theory]
+        [InlineData("secret")]
+        [InlineData("pässwort")]
+        public void Password_window_closes_on_the_right_password_and_keeps_it(string password)
         {
             bool typed = false;
-            frmPassword window = ShowPasswordWindow(Ui.MakePdf(folder, 1, "secret"), w =>
+            frmPassword window = ShowPasswordWindow(Ui.MakePdf(folder, 1, password), w =>
             {
                 if (typed)
                     return;
                 typed = true;
-                w.txtPassword.Text = "secret";
+                w.txtPassword.Text = password;
                 Ui.Click(w, "BtnOk");
             });
             Assert.Empty(Ui.Messages);
-            Assert.Equal("secret", window.txtPassword.Text);
+            Assert.Equal(password, window.txtPassword.Text);
         }
 
         [Fact]
@@ -65,6 +67,7 @@ namespace PDF_to_Image_Converter.Tests
             {
                 Assert.Equal(3u, Ui.Call(main, "GetPageCount", Ui.MakePdf(folder, 3), null));
                 Assert.Equal(2u, Ui.Call(main, "GetPageCount", Ui.MakePdf(folder, 2, "secret"), "secret"));
+                Assert.Equal(1u, Ui.Call(main, "GetPageCount", Ui.MakePdf(folder, 1, "pässwort"), "pässwort"));
             }
         }
 

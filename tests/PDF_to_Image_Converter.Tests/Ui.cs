@@ -87,6 +87,17 @@ namespace PDF_to_Image_Converter.Tests
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
+        internal static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
+        /// <summary>The program's hidden string at an offset, as its own lookup reads it.</summary>
+        internal static string Hidden(int offset)
+        {
+            return (string)Call(typeof(frmMain).Assembly.GetType("StringTable.StringLookup"), "GetString", offset);
+        }
+
         /// <summary>A new empty folder for one test.</summary>
         internal static string NewFolder()
         {
@@ -96,15 +107,15 @@ namespace PDF_to_Image_Converter.Tests
         }
 
         /// <summary>Writes a PDF of the given pages, encrypted when a password is given.</summary>
-        internal static string MakePdf(string folder, int pages, string password = null)
+        internal static string MakePdf(string folder, int pages, string password = null, string name = null)
         {
-            string path = Path.Combine(folder, Path.GetRandomFileName() + ".pdf");
+            string path = Path.Combine(folder, name ?? Path.GetRandomFileName() + ".pdf");
             using (var stream = new FileStream(path, FileMode.Create))
             {
                 var document = new Document();
                 PdfWriter writer = PdfWriter.GetInstance(document, stream);
                 if (password != null)
-                    writer.SetEncryption(System.Text.Encoding.ASCII.GetBytes(password), System.Text.Encoding.ASCII.GetBytes("owner"), PdfWriter.AllowPrinting, PdfWriter.STRENGTH128BITS);
+                    writer.SetEncryption(PdfWriter.STRENGTH128BITS, password, "owner", PdfWriter.AllowPrinting);
                 document.Open();
                 for (int page = 1; page <= pages; page++)
                 {

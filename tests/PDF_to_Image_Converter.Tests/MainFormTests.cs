@@ -46,8 +46,9 @@ namespace PDF_to_Image_Converter.Tests
         {
             // Every column key is hidden and so the same: the first row's path cell is also its
             // password cell, which makes the file's password its own path.
-            string pdf = Path.Combine(Ui.NewFolder(), "preview.pdf");
-            Ui.MakePdf(Path.GetDirectoryName(pdf), 1, pdf, Path.GetFileName(pdf));
+            string folder = Ui.NewFolder();
+            string pdf = Path.Combine(folder, "preview.pdf");
+            Ui.MakePdf(folder, 1, pdf, "preview.pdf");
             var grid = Control<DataGridView>("FileGrid");
             grid.RowCount = 1;
             grid.Rows[0].Cells[Ui.Hidden(976)].Value = pdf;
@@ -59,10 +60,10 @@ namespace PDF_to_Image_Converter.Tests
         [Fact]
         public void Selecting_a_row_previews_its_first_page_scaled_to_the_view_and_removes_the_files()
         {
-            // The folders the start-up sets; the renderer is not here, so its page file is made
-            // beforehand under the name the preview reads.
+            // The folders the start-up sets. The renderer is not here (the data folder stays
+            // unset, so starting it fails), and its page file is made beforehand under the name
+            // the preview reads.
             string folder = Ui.NewFolder();
-            Ui.Set(main, "dataFolder", folder);
             Ui.Set(main, "OutputFolder", Path.Combine(folder, "page"));
             Ui.Set(main, "outputFolder", Path.Combine(folder, "preview.png"));
             string page = Path.Combine(folder, "page" + Ui.Hidden(3966) + 1.ToString(Ui.Hidden(4052)) + Ui.Hidden(4068));

@@ -138,5 +138,26 @@ namespace PDF_to_Image_Converter
 		private static void SetRowHeadersWidthSizeMode(DataGridView grid, DataGridViewRowHeadersWidthSizeMode mode) { grid.RowHeadersWidthSizeMode = mode; }
 		private static DataGridViewCellStyle GetDefaultCellStyle(DataGridView grid) { return grid.DefaultCellStyle; }
 		private static void SetCellStyleFont(DataGridViewCellStyle style, Font font) { style.Font = font; }
+
+		private static string Trim(string value) { return value.Trim(); }
+		private static int GetRowCount(DataGridView grid) { return grid.RowCount; }
+		private static DataGridViewRowCollection GetRows(DataGridView grid) { return grid.Rows; }
+		private static DataGridViewRow GetRow(DataGridViewRowCollection rows, int index) { return rows[index]; }
+		private static DataGridViewCellCollection GetCells(DataGridViewRow row) { return row.Cells; }
+		private static DataGridViewCell GetCell(DataGridViewCellCollection cells, string columnName) { return cells[columnName]; }
+		private static object GetCellValue(DataGridViewCell cell) { return cell.Value; }
+		private static void SetCellValue(DataGridViewCell cell, object value) { cell.Value = value; }
+		private static DataGridViewSelectedRowCollection GetSelectedRows(DataGridView grid) { return grid.SelectedRows; }
+		private static int GetCount(DataGridViewSelectedRowCollection rows) { return rows.Count; }
+		private static DataGridViewRow GetSelectedRow(DataGridViewSelectedRowCollection rows, int index) { return rows[index]; }
+		private static string GetText(RadioButton radioButton) { return radioButton.Text; }
+		private static string ToLower(string value) { return value.ToLower(); }
+		private static void SetSelectedPath(FolderBrowserDialog dialog, string path) { dialog.SelectedPath = path; }
+
+		// A path without its extension; its folder is kept.
+		private static string RemoveExtension(object path) { return Path.ChangeExtension(Convert.ToString(path), null); }
+
+		// The chosen folder joined with the file name of a path.
+		private static string CombineWithFileName(string folder, string path) { return Path.Combine(folder, Path.GetFileName(path)); }
 	}
 }

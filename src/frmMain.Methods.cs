@@ -29,7 +29,7 @@ namespace PDF_to_Image_Converter
             {
                 HttpWebRequest ewcWS = (HttpWebRequest) WebRequest.Create(new WebService.WebService().Url);
 
-                ewcWS.Method = StringTable.StringLookup.f1tKRyqx1G(4954);
+                ewcWS.Method = StringTable.StringLookup.GetString(4954);
                 ewcWS.Credentials = CredentialCache.DefaultCredentials;
 
                 using (HttpWebResponse oResponse = (HttpWebResponse) ewcWS.GetResponse())
@@ -81,7 +81,7 @@ namespace PDF_to_Image_Converter
                 System.DateTime clsVersionWS;
                 HttpWebRequest ewcWS = (HttpWebRequest) WebRequest.Create(urlSetup.ToString());
 
-                ewcWS.Method = StringTable.StringLookup.f1tKRyqx1G(4954);
+                ewcWS.Method = StringTable.StringLookup.GetString(4954);
                 ewcWS.Credentials = CredentialCache.DefaultCredentials;
 
                 using (HttpWebResponse oResponse = (HttpWebResponse) ewcWS.GetResponse())
@@ -110,7 +110,7 @@ namespace PDF_to_Image_Converter
                     {
                         // Only a Yes answer opens the setup page; No and Cancel both just dismiss
                         // the prompt.
-                        if (DialogResult.Yes == MessageBox.Show(string.Concat(new string[] { StringTable.StringLookup.f1tKRyqx1G(4966), Application.ProductName, StringTable.StringLookup.f1tKRyqx1G(5004), Environment.NewLine, Environment.NewLine, StringTable.StringLookup.f1tKRyqx1G(5036), Environment.NewLine, Environment.NewLine, StringTable.StringLookup.f1tKRyqx1G(5088), Environment.NewLine }), StringTable.StringLookup.f1tKRyqx1G(5220) + Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1))
+                        if (DialogResult.Yes == MessageBox.Show(string.Concat(new string[] { StringTable.StringLookup.GetString(4966), Application.ProductName, StringTable.StringLookup.GetString(5004), Environment.NewLine, Environment.NewLine, StringTable.StringLookup.GetString(5036), Environment.NewLine, Environment.NewLine, StringTable.StringLookup.GetString(5088), Environment.NewLine }), StringTable.StringLookup.GetString(5220) + Application.ProductName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1))
                         {
                             Process.Start(urlSetup.ToString());                                
                         }
@@ -145,7 +145,7 @@ namespace PDF_to_Image_Converter
 
             try
             {
-                OutputPrefix = FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value.ToString();
+                OutputPrefix = FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString();
 
                 // The preview path must be free before rendering; if the old file cannot be
                 // deleted the page is not rendered.
@@ -171,7 +171,7 @@ namespace PDF_to_Image_Converter
 
                 objfrmLoadProgress = new frmProgress();
 
-                objfrmLoadProgress.lblText.Text = string.Concat(new object[] { StringTable.StringLookup.f1tKRyqx1G(5242), (object) (uiPage + 1), StringTable.StringLookup.f1tKRyqx1G(5280), (object) pageCount });
+                objfrmLoadProgress.lblText.Text = string.Concat(new object[] { StringTable.StringLookup.GetString(5242), (object) (uiPage + 1), StringTable.StringLookup.GetString(5280), (object) pageCount });
 
                 objfrmLoadProgress.btnCancel.Visible = false;
                 objfrmLoadProgress.btnCancel.Enabled = false;
@@ -203,10 +203,10 @@ namespace PDF_to_Image_Converter
 
                 // If the worker produced no file for this page, the preview is left unchanged and
                 // no error is raised.
-                if (!File.Exists(OutputFolder + StringTable.StringLookup.f1tKRyqx1G(3966) + (uiPage + 1).ToString(StringTable.StringLookup.f1tKRyqx1G(4052)) + StringTable.StringLookup.f1tKRyqx1G(4068)))
+                if (!File.Exists(OutputFolder + StringTable.StringLookup.GetString(3966) + (uiPage + 1).ToString(StringTable.StringLookup.GetString(4052)) + StringTable.StringLookup.GetString(4068)))
                     return;
 
-                dib = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(OutputFolder + StringTable.StringLookup.f1tKRyqx1G(3966) + (uiPage + 1).ToString(StringTable.StringLookup.f1tKRyqx1G(4052)) + StringTable.StringLookup.f1tKRyqx1G(4068), 0), OutputFolder + StringTable.StringLookup.f1tKRyqx1G(3966) + (uiPage + 1).ToString(StringTable.StringLookup.f1tKRyqx1G(4052)) + StringTable.StringLookup.f1tKRyqx1G(4068), FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
+                dib = FreeImageAPI.FreeImage.Load(FreeImageAPI.FreeImage.GetFileType(OutputFolder + StringTable.StringLookup.GetString(3966) + (uiPage + 1).ToString(StringTable.StringLookup.GetString(4052)) + StringTable.StringLookup.GetString(4068), 0), OutputFolder + StringTable.StringLookup.GetString(3966) + (uiPage + 1).ToString(StringTable.StringLookup.GetString(4052)) + StringTable.StringLookup.GetString(4068), FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
 
                 if (dib.IsNull)                    
                     throw new System.Exception();
@@ -226,7 +226,7 @@ namespace PDF_to_Image_Converter
                 if (!FreeImageAPI.FreeImage.Save(FreeImageAPI.FREE_IMAGE_FORMAT.FIF_PNG, dib, outputFolder, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION))
                     throw new System.Exception();
                 
-                File.Delete(OutputFolder + StringTable.StringLookup.f1tKRyqx1G(3966) + (uiPage + 1).ToString(StringTable.StringLookup.f1tKRyqx1G(4052)) + StringTable.StringLookup.f1tKRyqx1G(4068));
+                File.Delete(OutputFolder + StringTable.StringLookup.GetString(3966) + (uiPage + 1).ToString(StringTable.StringLookup.GetString(4052)) + StringTable.StringLookup.GetString(4068));
 
                 FreeImageAPI.FreeImage.Unload(dib);
 
@@ -292,7 +292,7 @@ namespace PDF_to_Image_Converter
                     ReloadButton.Enabled = false;
                 }
 
-                StatusLabel2.Text = string.Concat(new object[] { StringTable.StringLookup.f1tKRyqx1G(5292), (object) (CurrentPage + 1), StringTable.StringLookup.f1tKRyqx1G(5280), (object) pageCount });
+                StatusLabel2.Text = string.Concat(new object[] { StringTable.StringLookup.GetString(5292), (object) (CurrentPage + 1), StringTable.StringLookup.GetString(5280), (object) pageCount });
 
                 StatusLabel2.Refresh();
             }
@@ -343,8 +343,8 @@ namespace PDF_to_Image_Converter
 
                 try
                 {
-                    if (File.Exists(OutputFolder + StringTable.StringLookup.f1tKRyqx1G(3966) + (uiPage + 1).ToString(StringTable.StringLookup.f1tKRyqx1G(4052)) + StringTable.StringLookup.f1tKRyqx1G(4068)))
-                        File.Delete(OutputFolder + StringTable.StringLookup.f1tKRyqx1G(3966) + (uiPage + 1).ToString(StringTable.StringLookup.f1tKRyqx1G(4052)) + StringTable.StringLookup.f1tKRyqx1G(4068));
+                    if (File.Exists(OutputFolder + StringTable.StringLookup.GetString(3966) + (uiPage + 1).ToString(StringTable.StringLookup.GetString(4052)) + StringTable.StringLookup.GetString(4068)))
+                        File.Delete(OutputFolder + StringTable.StringLookup.GetString(3966) + (uiPage + 1).ToString(StringTable.StringLookup.GetString(4052)) + StringTable.StringLookup.GetString(4068));
                 }
                 catch (System.Exception)
                 { }
@@ -560,8 +560,8 @@ namespace PDF_to_Image_Converter
             {
                 System.Collections.Generic.List<string> objHostsToPing = new System.Collections.Generic.List<string>();
 
-                objHostsToPing.Add(StringTable.StringLookup.f1tKRyqx1G(5306));
-                objHostsToPing.Add(StringTable.StringLookup.f1tKRyqx1G(5338));
+                objHostsToPing.Add(StringTable.StringLookup.GetString(5306));
+                objHostsToPing.Add(StringTable.StringLookup.GetString(5338));
 
                 using System.Net.NetworkInformation.Ping clsPing = new System.Net.NetworkInformation.Ping();
 
@@ -611,7 +611,7 @@ namespace PDF_to_Image_Converter
         {
             try
             {
-                Console.WriteLine(StringTable.StringLookup.f1tKRyqx1G(4446), StringTable.StringLookup.f1tKRyqx1G(5374) + sDirPath + StringTable.StringLookup.f1tKRyqx1G(5416));
+                Console.WriteLine(StringTable.StringLookup.GetString(4446), StringTable.StringLookup.GetString(5374) + sDirPath + StringTable.StringLookup.GetString(5416));
 
                 foreach (FileInfo objFileInfo in new DirectoryInfo(sDirPath).GetFiles())
                 {

@@ -41,8 +41,8 @@ namespace PDF_to_Image_Converter
             {
                 // An empty or missing path in the first row clears the preview size instead of
                 // opening a file.
-                if (FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value == null
-                    || String.IsNullOrEmpty(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value.ToString()))
+                if (FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value == null
+                    || String.IsNullOrEmpty(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString()))
                 {
                     this.StatusLabel3.Text = String.Empty;
                     return;
@@ -51,11 +51,11 @@ namespace PDF_to_Image_Converter
                 PdfReader reader = null;
                 try
                 {
-                    if (!String.IsNullOrEmpty(Convert.ToString(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value)))
+                    if (!String.IsNullOrEmpty(Convert.ToString(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value)))
                     {
                         // The password is passed to PdfReader as Latin-1 bytes of the cell text.
-                        reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value.ToString(),
-                            Encoding.GetEncoding("ISO-8859-1").GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()));
+                        reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString(),
+                            Encoding.GetEncoding("ISO-8859-1").GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value.ToString()));
                     }
                     else
                     {
@@ -63,12 +63,12 @@ namespace PDF_to_Image_Converter
                         // password cell's value is used only if that throws.
                         try
                         {
-                            reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value.ToString());
+                            reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString());
                         }
                         catch
                         {
-                            reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(862)].Value.ToString(),
-                                Encoding.GetEncoding("ISO-8859-1").GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()));
+                            reader = new PdfReader(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString(),
+                                Encoding.GetEncoding("ISO-8859-1").GetBytes(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value.ToString()));
                         }
                     }
 
@@ -77,7 +77,7 @@ namespace PDF_to_Image_Converter
                     reader.Close();
                     this.StatusLabel3.Text = String.Concat(
                         Convert.ToInt32(reader.GetPageSize(1).Width) * Convert.ToInt64(this.DpiTextBox.Text) / 72F,
-                        StringTable.StringLookup.f1tKRyqx1G(4148),
+                        StringTable.StringLookup.GetString(4148),
                         Convert.ToInt32(reader.GetPageSize(1).Height) * Convert.ToInt64(this.DpiTextBox.Text) / 72F);
                 }
                 catch (Exception)
@@ -218,30 +218,30 @@ namespace PDF_to_Image_Converter
 
         void btnConvert_Click(Object e, DoWorkEventArgs o)
         {
-            if (FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value != null
-                && !String.IsNullOrEmpty(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()))
+            if (FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value != null
+                && !String.IsNullOrEmpty(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value.ToString()))
             {
                 // Only the current page is converted, passed as 1-based first and last page
                 // numbers.
-                Process.Start(Path.Combine(dataFolder, StringTable.StringLookup.f1tKRyqx1G(3874)), String.Concat(new object[]
+                Process.Start(Path.Combine(dataFolder, StringTable.StringLookup.GetString(3874)), String.Concat(new object[]
                 {
-                    StringTable.StringLookup.f1tKRyqx1G(4158), this.CurrentPage + 1u,
-                    StringTable.StringLookup.f1tKRyqx1G(4176), this.CurrentPage + 1u,
-                    StringTable.StringLookup.f1tKRyqx1G(4220), EscapeArgument(FileGrid.Rows[0].Cells[StringTable.StringLookup.f1tKRyqx1G(976)].Value.ToString()),
-                    StringTable.StringLookup.f1tKRyqx1G(4196), EscapeArgument(this.OutputPrefix),
-                    StringTable.StringLookup.f1tKRyqx1G(4196), EscapeArgument(this.OutputFolder),
-                    StringTable.StringLookup.f1tKRyqx1G(4206), 100
+                    StringTable.StringLookup.GetString(4158), this.CurrentPage + 1u,
+                    StringTable.StringLookup.GetString(4176), this.CurrentPage + 1u,
+                    StringTable.StringLookup.GetString(4220), EscapeArgument(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value.ToString()),
+                    StringTable.StringLookup.GetString(4196), EscapeArgument(this.OutputPrefix),
+                    StringTable.StringLookup.GetString(4196), EscapeArgument(this.OutputFolder),
+                    StringTable.StringLookup.GetString(4206), 100
                 }));
                 return;
             }
 
-            Process.Start(Path.Combine(dataFolder, StringTable.StringLookup.f1tKRyqx1G(3874)), String.Concat(new object[]
+            Process.Start(Path.Combine(dataFolder, StringTable.StringLookup.GetString(3874)), String.Concat(new object[]
             {
-                StringTable.StringLookup.f1tKRyqx1G(4158), this.CurrentPage + 1u,
-                StringTable.StringLookup.f1tKRyqx1G(4176), this.CurrentPage + 1u,
-                StringTable.StringLookup.f1tKRyqx1G(4188), EscapeArgument(this.OutputPrefix),
-                StringTable.StringLookup.f1tKRyqx1G(4196), EscapeArgument(this.OutputFolder),
-                StringTable.StringLookup.f1tKRyqx1G(4206), 100
+                StringTable.StringLookup.GetString(4158), this.CurrentPage + 1u,
+                StringTable.StringLookup.GetString(4176), this.CurrentPage + 1u,
+                StringTable.StringLookup.GetString(4188), EscapeArgument(this.OutputPrefix),
+                StringTable.StringLookup.GetString(4196), EscapeArgument(this.OutputFolder),
+                StringTable.StringLookup.GetString(4206), 100
             }));
         }
 

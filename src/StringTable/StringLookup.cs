@@ -15,10 +15,5 @@ namespace StringTable
         {
             return GetString(offset);
         }
-
-        internal static string f1tKRyqx1G(int offset)
-        {
-            return GetString(offset);
-        }
     }
 }

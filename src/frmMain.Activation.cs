@@ -281,10 +281,10 @@ namespace PDF_to_Image_Converter
 						return;
 					}
 				}
-				SetButtonEnabled(setupButton, true);
-				SetButtonEnabled(CancelButton, true);
-				SetItemEnabled(updateMenuItem, true);
-				SetItemEnabled(openMenuItem, true);
+				SetButtonEnabled(addFilesButton, true);
+				SetButtonEnabled(AddFolderButton, true);
+				SetItemEnabled(addFolderMenuItem, true);
+				SetItemEnabled(addFilesMenuItem, true);
 				SetAutoSizeRowsMode(FileGrid, DataGridViewAutoSizeRowsMode.None);
 				SetRowHeadersWidthSizeMode(FileGrid, DataGridViewRowHeadersWidthSizeMode.DisableResizing);
 				SetCellStyleFont(GetDefaultCellStyle(FileGrid), new Font(StringTable.StringLookup.Get(3994), 12f, GraphicsUnit.Point));
@@ -315,9 +315,9 @@ namespace PDF_to_Image_Converter
 				}
 				try
 				{
-					if (IsButtonEnabled(setupButton))
+					if (IsButtonEnabled(addFilesButton))
 					{
-						SetButtonEnabled(setupButton, false);
+						SetButtonEnabled(addFilesButton, false);
 					}
 				}
 				catch (Exception)
@@ -325,9 +325,9 @@ namespace PDF_to_Image_Converter
 				}
 				try
 				{
-					if (IsButtonEnabled(CancelButton))
+					if (IsButtonEnabled(AddFolderButton))
 					{
-						SetButtonEnabled(CancelButton, false);
+						SetButtonEnabled(AddFolderButton, false);
 					}
 				}
 				catch (Exception)
@@ -335,9 +335,9 @@ namespace PDF_to_Image_Converter
 				}
 				try
 				{
-					if (IsItemEnabled(updateMenuItem))
+					if (IsItemEnabled(addFolderMenuItem))
 					{
-						SetItemEnabled(updateMenuItem, false);
+						SetItemEnabled(addFolderMenuItem, false);
 					}
 				}
 				catch (Exception)
@@ -345,9 +345,9 @@ namespace PDF_to_Image_Converter
 				}
 				try
 				{
-					if (IsItemEnabled(openMenuItem))
+					if (IsItemEnabled(addFilesMenuItem))
 					{
-						SetItemEnabled(openMenuItem, false);
+						SetItemEnabled(addFilesMenuItem, false);
 					}
 				}
 				catch (Exception)

@@ -17,7 +17,7 @@ namespace PDF_to_Image_Converter
     {
         private void OnCancelClick(object sender, EventArgs e)
         {
-            this.CancelButton.PerformClick();
+            this.AddFolderButton.PerformClick();
         }
 
         private void StartConversion(object sender, EventArgs e)

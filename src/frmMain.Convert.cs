@@ -79,8 +79,8 @@ namespace PDF_to_Image_Converter {
                     }
                     bool pageMissing = false;
                     // The multipage file sits in the output folder. Its name is the input's name
-                    // without extension, followed by the lowercased text of BmpOption.
-                    string multiPagePath = Path.GetFullPath(string.Concat(Path.Combine(outputDir, Path.GetFileNameWithoutExtension(OutputPrefix)), StringTable.StringLookup.GetString(122), BmpOption.Text.ToLower()));
+                    // without extension, followed by the lowercased text of TiffOption.
+                    string multiPagePath = Path.GetFullPath(string.Concat(Path.Combine(outputDir, Path.GetFileNameWithoutExtension(OutputPrefix)), StringTable.StringLookup.GetString(122), TiffOption.Text.ToLower()));
                     for (uint y = 0u; y < pageCount; y++) {
                         PageTotalOffset = y;
                         string renderedPagePath = string.Concat(OutputFolder, StringTable.StringLookup.GetString(3966), (y + 1u).ToString(StringTable.StringLookup.GetString(4052)), StringTable.StringLookup.GetString(4068));
@@ -194,7 +194,7 @@ namespace PDF_to_Image_Converter {
                         string pageOutputPath = Path.Combine(outputDir, string.Concat((y + 1u).ToString(StringTable.StringLookup.GetString(4052)), StringTable.StringLookup.GetString(122), CurrentFileName));
                         // Per-page outputs have any existing file deleted first. If it survives
                         // deletion, the page fails rather than saving onto an existing file.
-                        if (RadioEvenPages.Checked || PngOption.Checked || JpegOption.Checked || GifOption.Checked || BmpOption.Checked && formatOptionSix.Checked) {
+                        if (JpegOption.Checked || PngOption.Checked || BmpOption.Checked || GifOption.Checked || TiffOption.Checked && singlePageTiffOption.Checked) {
                             if (File.Exists(pageOutputPath)) {
                                 try {
                                     File.Delete(pageOutputPath);
@@ -202,30 +202,30 @@ namespace PDF_to_Image_Converter {
                                 }
                                 if (File.Exists(pageOutputPath)) throw new Exception();
                             }
-                        } else if (y == 0u && BmpOption.Checked && colorRadioButton.Checked && File.Exists(multiPagePath)) {
+                        } else if (y == 0u && TiffOption.Checked && multiPageTiffOption.Checked && File.Exists(multiPagePath)) {
                             try {
                                 File.Delete(multiPagePath);
                             } catch (Exception) {
                             }
                             if (File.Exists(multiPagePath)) throw new Exception();
                         }
-                        if (RadioEvenPages.Checked) {
+                        if (JpegOption.Checked) {
                             if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_JPEG, pageImage, pageOutputPath, FREE_IMAGE_SAVE_FLAGS.JPEG_QUALITYGOOD | FREE_IMAGE_SAVE_FLAGS.JPEG_PROGRESSIVE)) throw new Exception();
                         }
                         if (PngOption.Checked) {
                             if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_PNG, pageImage, pageOutputPath, FREE_IMAGE_SAVE_FLAGS.PNG_Z_BEST_COMPRESSION)) throw new Exception();
                         }
-                        if (JpegOption.Checked) {
+                        if (BmpOption.Checked) {
                             if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_BMP, pageImage, pageOutputPath, FREE_IMAGE_SAVE_FLAGS.BMP_SAVE_RLE)) throw new Exception();
                         }
                         if (GifOption.Checked) {
                             if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_GIF, pageImage, pageOutputPath, FREE_IMAGE_SAVE_FLAGS.DEFAULT)) throw new Exception();
                         }
-                        if (BmpOption.Checked) {
-                            if (formatOptionSix.Checked) {
+                        if (TiffOption.Checked) {
+                            if (singlePageTiffOption.Checked) {
                                 if (!FreeImage.Save(FREE_IMAGE_FORMAT.FIF_TIFF, pageImage, pageOutputPath, FREE_IMAGE_SAVE_FLAGS.TIFF_DEFLATE)) throw new Exception();
                             }
-                            if (colorRadioButton.Checked) {
+                            if (multiPageTiffOption.Checked) {
                                 // Page 1 creates the multipage TIFF as an ordinary single-page
                                 // save. Every later page reopens that file for writing, appends,
                                 // and closes it, which is when FreeImage writes the file back.
@@ -250,7 +250,7 @@ namespace PDF_to_Image_Converter {
                     }
                     EmptyDir(sTempPath);
                     if (pageMissing) continue;
-                    if (RadioEvenPages.Checked || PngOption.Checked || JpegOption.Checked || GifOption.Checked || BmpOption.Checked && formatOptionSix.Checked) {
+                    if (JpegOption.Checked || PngOption.Checked || BmpOption.Checked || GifOption.Checked || TiffOption.Checked && singlePageTiffOption.Checked) {
                         // Success is judged by whether page 1's output loads back, not by the save
                         // calls alone.
                         if (!CanLoadImage(Path.Combine(outputDir, string.Concat(1.ToString(StringTable.StringLookup.GetString(4052)), StringTable.StringLookup.GetString(122), CurrentFileName)))) {
@@ -260,7 +260,7 @@ namespace PDF_to_Image_Converter {
                             continue;
                         }
                     }
-                    if (BmpOption.Checked && colorRadioButton.Checked && !CanLoadImage(multiPagePath)) {
+                    if (TiffOption.Checked && multiPageTiffOption.Checked && !CanLoadImage(multiPagePath)) {
                         statusCell.Value = clsMessages.sFileCreateFail;
                         statusCell.Style.ForeColor = Color.Red;
                         statusCell.Style.SelectionForeColor = Color.Red;
@@ -288,11 +288,11 @@ namespace PDF_to_Image_Converter {
                     } catch (Exception) {
                     }
                     EmptyDir(sTempPath);
-                    if (BmpOption.Checked && colorRadioButton.Checked) {
+                    if (TiffOption.Checked && multiPageTiffOption.Checked) {
                         // The path is rebuilt from the row cells rather than reusing
                         // multiPagePath, because the failure may have happened before that
                         // variable was set. A partial multipage file is then deleted.
-                        string failedMultiPagePath = Path.GetFullPath(string.Concat(Path.Combine(Convert.ToString(row.Cells[StringTable.StringLookup.GetString(4238)].Value), Path.GetFileNameWithoutExtension(Convert.ToString(row.Cells[StringTable.StringLookup.GetString(862)].Value))), StringTable.StringLookup.GetString(122), BmpOption.Text.ToLower()));
+                        string failedMultiPagePath = Path.GetFullPath(string.Concat(Path.Combine(Convert.ToString(row.Cells[StringTable.StringLookup.GetString(4238)].Value), Path.GetFileNameWithoutExtension(Convert.ToString(row.Cells[StringTable.StringLookup.GetString(862)].Value))), StringTable.StringLookup.GetString(122), TiffOption.Text.ToLower()));
                         if (File.Exists(failedMultiPagePath)) {
                             try {
                                 File.Delete(failedMultiPagePath);

@@ -19,9 +19,9 @@ namespace PDF_to_Image_Converter
             this.components = new System.ComponentModel.Container();
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
             this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.updateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ExportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addFilesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ConvertMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -29,51 +29,51 @@ namespace PDF_to_Image_Converter
             this.purchaseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.registerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.activateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.previewButton = new System.Windows.Forms.Button();
+            this.bannerButton = new System.Windows.Forms.Button();
             this.filesGroupBox = new System.Windows.Forms.GroupBox();
             this.FileGrid = new System.Windows.Forms.DataGridView();
             this.filePathColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.statusColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sourceIconColumn = new System.Windows.Forms.DataGridViewImageColumn();
-            this.statusIconColumn = new System.Windows.Forms.DataGridViewImageColumn();
+            this.lockIconColumn = new System.Windows.Forms.DataGridViewImageColumn();
             this.fileNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.pageNumberColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.fileSizeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.targetIconColumn = new System.Windows.Forms.DataGridViewImageColumn();
-            this.messageColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.setupButton = new System.Windows.Forms.Button();
-            this.CancelButton = new System.Windows.Forms.Button();
-            this.browseButton = new System.Windows.Forms.Button();
-            this.startButton = new System.Windows.Forms.Button();
+            this.pageCountColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.outputFolderColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.convertedIconColumn = new System.Windows.Forms.DataGridViewImageColumn();
+            this.passwordColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.addFilesButton = new System.Windows.Forms.Button();
+            this.AddFolderButton = new System.Windows.Forms.Button();
+            this.removeButton = new System.Windows.Forms.Button();
+            this.clearButton = new System.Windows.Forms.Button();
             this.PreviewPanel = new System.Windows.Forms.Panel();
             this.ImageView = new System.Windows.Forms.PictureBox();
-            this.StatusLabel2 = new System.Windows.Forms.Label();
-            this.ZoomOutButton = new System.Windows.Forms.Button();
-            this.PrintButton = new System.Windows.Forms.Button();
-            this.ZoomInButton = new System.Windows.Forms.Button();
-            this.ReloadButton = new System.Windows.Forms.Button();
+            this.PageLabel = new System.Windows.Forms.Label();
+            this.FirstPageButton = new System.Windows.Forms.Button();
+            this.PreviousPageButton = new System.Windows.Forms.Button();
+            this.NextPageButton = new System.Windows.Forms.Button();
+            this.LastPageButton = new System.Windows.Forms.Button();
             this.OptionsGroup = new System.Windows.Forms.GroupBox();
             this.formatGroupBox = new System.Windows.Forms.GroupBox();
-            this.RadioEvenPages = new System.Windows.Forms.RadioButton();
-            this.PngOption = new System.Windows.Forms.RadioButton();
             this.JpegOption = new System.Windows.Forms.RadioButton();
-            this.GifOption = new System.Windows.Forms.RadioButton();
+            this.PngOption = new System.Windows.Forms.RadioButton();
             this.BmpOption = new System.Windows.Forms.RadioButton();
-            this.RangeGroupBox = new System.Windows.Forms.GroupBox();
-            this.formatOptionSix = new System.Windows.Forms.RadioButton();
-            this.colorRadioButton = new System.Windows.Forms.RadioButton();
+            this.GifOption = new System.Windows.Forms.RadioButton();
+            this.TiffOption = new System.Windows.Forms.RadioButton();
+            this.TiffModeGroupBox = new System.Windows.Forms.GroupBox();
+            this.singlePageTiffOption = new System.Windows.Forms.RadioButton();
+            this.multiPageTiffOption = new System.Windows.Forms.RadioButton();
             this.outputGroupBox = new System.Windows.Forms.GroupBox();
-            this.AllPagesOption = new System.Windows.Forms.RadioButton();
-            this.AllPagesRadio = new System.Windows.Forms.RadioButton();
-            this.StatusLabel = new System.Windows.Forms.Label();
+            this.BesideSourceOption = new System.Windows.Forms.RadioButton();
+            this.ChosenFolderOption = new System.Windows.Forms.RadioButton();
+            this.OutputFolderLabel = new System.Windows.Forms.Label();
             this.dpiGroupBox = new System.Windows.Forms.GroupBox();
             this.zoomLabel = new System.Windows.Forms.Label();
             this.DpiTrackBar = new System.Windows.Forms.TrackBar();
             this.DpiTextBox = new System.Windows.Forms.TextBox();
             this.dpiLabel = new System.Windows.Forms.Label();
-            this.FileLabel = new System.Windows.Forms.Label();
+            this.DpiValueLabel = new System.Windows.Forms.Label();
             this.resolutionLabel = new System.Windows.Forms.Label();
-            this.StatusLabel3 = new System.Windows.Forms.Label();
+            this.OutputSizeLabel = new System.Windows.Forms.Label();
             this.widthLabel = new System.Windows.Forms.Label();
             this.pagesGroupBox = new System.Windows.Forms.GroupBox();
             this.allPagesRadioButton = new System.Windows.Forms.RadioButton();
@@ -85,13 +85,13 @@ namespace PDF_to_Image_Converter
             this.activationTimer = new System.Windows.Forms.Timer(this.components);
             this.progressTimer = new System.Windows.Forms.Timer(this.components);
             this.conversionWorker = new System.ComponentModel.BackgroundWorker();
-            this.conversionWorker2 = new System.ComponentModel.BackgroundWorker();
+            this.previewWorker = new System.ComponentModel.BackgroundWorker();
             this.mainMenuStrip.SuspendLayout();
             this.filesGroupBox.SuspendLayout();
             this.PreviewPanel.SuspendLayout();
             this.OptionsGroup.SuspendLayout();
             this.formatGroupBox.SuspendLayout();
-            this.RangeGroupBox.SuspendLayout();
+            this.TiffModeGroupBox.SuspendLayout();
             this.outputGroupBox.SuspendLayout();
             this.dpiGroupBox.SuspendLayout();
             this.pagesGroupBox.SuspendLayout();
@@ -116,9 +116,9 @@ namespace PDF_to_Image_Converter
             // fileMenuItem
             // 
             this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.openMenuItem,
-            this.updateMenuItem,
-            this.ExportMenuItem,
+            this.addFilesMenuItem,
+            this.addFolderMenuItem,
+            this.ConvertMenuItem,
             this.exitMenuItem});
             // 
             // fileMenuItem
@@ -126,26 +126,26 @@ namespace PDF_to_Image_Converter
             this.fileMenuItem.Name = "fileMenuItem";
             this.fileMenuItem.Text = "&File";
             // 
-            // openMenuItem
+            // addFilesMenuItem
             // 
-            this.openMenuItem.Name = "openMenuItem";
-            this.openMenuItem.Text = "&Add Files...";
-            this.openMenuItem.Enabled = false;
-            this.openMenuItem.Click += new System.EventHandler(this.OnSetupButtonClick);
+            this.addFilesMenuItem.Name = "addFilesMenuItem";
+            this.addFilesMenuItem.Text = "&Add Files...";
+            this.addFilesMenuItem.Enabled = false;
+            this.addFilesMenuItem.Click += new System.EventHandler(this.OnSetupButtonClick);
             // 
-            // updateMenuItem
+            // addFolderMenuItem
             // 
-            this.updateMenuItem.Name = "updateMenuItem";
-            this.updateMenuItem.Text = "Add F&older...";
-            this.updateMenuItem.Enabled = false;
-            this.updateMenuItem.Click += new System.EventHandler(this.OnCancelClick);
+            this.addFolderMenuItem.Name = "addFolderMenuItem";
+            this.addFolderMenuItem.Text = "Add F&older...";
+            this.addFolderMenuItem.Enabled = false;
+            this.addFolderMenuItem.Click += new System.EventHandler(this.OnCancelClick);
             // 
-            // ExportMenuItem
+            // ConvertMenuItem
             // 
-            this.ExportMenuItem.Name = "ExportMenuItem";
-            this.ExportMenuItem.Text = "&Convert";
-            this.ExportMenuItem.Enabled = false;
-            this.ExportMenuItem.Click += new System.EventHandler(this.CancelConversion);
+            this.ConvertMenuItem.Name = "ConvertMenuItem";
+            this.ConvertMenuItem.Text = "&Convert";
+            this.ConvertMenuItem.Enabled = false;
+            this.ConvertMenuItem.Click += new System.EventHandler(this.CancelConversion);
             // 
             // exitMenuItem
             // 
@@ -201,24 +201,24 @@ namespace PDF_to_Image_Converter
             this.activateMenuItem.Visible = false;
             this.activateMenuItem.Click += new System.EventHandler(this.OnRegisterClick);
             // 
-            // previewButton
+            // bannerButton
             // 
-            this.previewButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.previewButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.previewButton.Location = new System.Drawing.Point(12, 30);
-            this.previewButton.Name = "previewButton";
-            this.previewButton.Size = new System.Drawing.Size(896, 32);
-            this.previewButton.TabIndex = 1;
-            this.previewButton.UseVisualStyleBackColor = true;
-            this.previewButton.Click += new System.EventHandler(this.OnPurchaseMenuClick);
+            this.bannerButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.bannerButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.bannerButton.Location = new System.Drawing.Point(12, 30);
+            this.bannerButton.Name = "bannerButton";
+            this.bannerButton.Size = new System.Drawing.Size(896, 32);
+            this.bannerButton.TabIndex = 1;
+            this.bannerButton.UseVisualStyleBackColor = true;
+            this.bannerButton.Click += new System.EventHandler(this.OnPurchaseMenuClick);
             // 
             // filesGroupBox
             // 
             this.filesGroupBox.Controls.Add(this.FileGrid);
-            this.filesGroupBox.Controls.Add(this.setupButton);
-            this.filesGroupBox.Controls.Add(this.CancelButton);
-            this.filesGroupBox.Controls.Add(this.browseButton);
-            this.filesGroupBox.Controls.Add(this.startButton);
+            this.filesGroupBox.Controls.Add(this.addFilesButton);
+            this.filesGroupBox.Controls.Add(this.AddFolderButton);
+            this.filesGroupBox.Controls.Add(this.removeButton);
+            this.filesGroupBox.Controls.Add(this.clearButton);
             // 
             // filesGroupBox
             // 
@@ -238,14 +238,14 @@ namespace PDF_to_Image_Converter
             this.FileGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.FileGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.filePathColumn,
-            this.messageColumn,
-            this.statusIconColumn,
+            this.passwordColumn,
+            this.lockIconColumn,
             this.sourceIconColumn,
             this.fileNameColumn,
-            this.pageNumberColumn,
+            this.pageCountColumn,
             this.statusColumn,
-            this.targetIconColumn,
-            this.fileSizeColumn});
+            this.convertedIconColumn,
+            this.outputFolderColumn});
             this.FileGrid.Location = new System.Drawing.Point(8, 18);
             this.FileGrid.MultiSelect = true;
             this.FileGrid.Name = "FileGrid";
@@ -266,13 +266,13 @@ namespace PDF_to_Image_Converter
             this.filePathColumn.Width = 100;
             this.filePathColumn.Visible = false;
             // 
-            // statusIconColumn
+            // lockIconColumn
             // 
-            this.statusIconColumn.HeaderText = "";
-            this.statusIconColumn.Name = StringTable.StringLookup.GetString(960);
-            this.statusIconColumn.ReadOnly = true;
-            this.statusIconColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
-            this.statusIconColumn.Width = 24;
+            this.lockIconColumn.HeaderText = "";
+            this.lockIconColumn.Name = StringTable.StringLookup.GetString(960);
+            this.lockIconColumn.ReadOnly = true;
+            this.lockIconColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+            this.lockIconColumn.Width = 24;
             // 
             // sourceIconColumn
             // 
@@ -289,12 +289,12 @@ namespace PDF_to_Image_Converter
             this.fileNameColumn.ReadOnly = true;
             this.fileNameColumn.Width = 250;
             // 
-            // pageNumberColumn
+            // pageCountColumn
             // 
-            this.pageNumberColumn.HeaderText = "Pages";
-            this.pageNumberColumn.Name = StringTable.StringLookup.GetString(916);
-            this.pageNumberColumn.ReadOnly = true;
-            this.pageNumberColumn.Width = 50;
+            this.pageCountColumn.HeaderText = "Pages";
+            this.pageCountColumn.Name = StringTable.StringLookup.GetString(916);
+            this.pageCountColumn.ReadOnly = true;
+            this.pageCountColumn.Width = 50;
             // 
             // statusColumn
             // 
@@ -303,79 +303,79 @@ namespace PDF_to_Image_Converter
             this.statusColumn.ReadOnly = true;
             this.statusColumn.Width = 100;
             // 
-            // targetIconColumn
+            // convertedIconColumn
             // 
-            this.targetIconColumn.HeaderText = "";
-            this.targetIconColumn.Name = StringTable.StringLookup.GetString(4406);
-            this.targetIconColumn.ReadOnly = true;
-            this.targetIconColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
-            this.targetIconColumn.Width = 24;
+            this.convertedIconColumn.HeaderText = "";
+            this.convertedIconColumn.Name = StringTable.StringLookup.GetString(4406);
+            this.convertedIconColumn.ReadOnly = true;
+            this.convertedIconColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+            this.convertedIconColumn.Width = 24;
             // 
-            // fileSizeColumn
+            // outputFolderColumn
             // 
-            this.fileSizeColumn.HeaderText = "Output";
-            this.fileSizeColumn.Name = StringTable.StringLookup.GetString(4238);
-            this.fileSizeColumn.ReadOnly = true;
-            this.fileSizeColumn.Width = 200;
+            this.outputFolderColumn.HeaderText = "Output";
+            this.outputFolderColumn.Name = StringTable.StringLookup.GetString(4238);
+            this.outputFolderColumn.ReadOnly = true;
+            this.outputFolderColumn.Width = 200;
             // 
-            // messageColumn
+            // passwordColumn
             // 
-            this.messageColumn.HeaderText = "Password";
-            this.messageColumn.Name = StringTable.StringLookup.GetString(976);
-            this.messageColumn.ReadOnly = true;
-            this.messageColumn.Width = 100;
-            this.messageColumn.Visible = false;
+            this.passwordColumn.HeaderText = "Password";
+            this.passwordColumn.Name = StringTable.StringLookup.GetString(976);
+            this.passwordColumn.ReadOnly = true;
+            this.passwordColumn.Width = 100;
+            this.passwordColumn.Visible = false;
             // 
-            // setupButton
+            // addFilesButton
             // 
-            this.setupButton.Location = new System.Drawing.Point(8, 294);
-            this.setupButton.Name = "setupButton";
-            this.setupButton.Size = new System.Drawing.Size(100, 28);
-            this.setupButton.TabIndex = 1;
-            this.setupButton.Text = "Add Files...";
-            this.setupButton.UseVisualStyleBackColor = true;
-            this.setupButton.Enabled = false;
-            this.setupButton.Click += new System.EventHandler(this.AddFiles_Click);
+            this.addFilesButton.Location = new System.Drawing.Point(8, 294);
+            this.addFilesButton.Name = "addFilesButton";
+            this.addFilesButton.Size = new System.Drawing.Size(100, 28);
+            this.addFilesButton.TabIndex = 1;
+            this.addFilesButton.Text = "Add Files...";
+            this.addFilesButton.UseVisualStyleBackColor = true;
+            this.addFilesButton.Enabled = false;
+            this.addFilesButton.Click += new System.EventHandler(this.AddFiles_Click);
             // 
-            // CancelButton
+            // AddFolderButton
             // 
-            this.CancelButton.Location = new System.Drawing.Point(114, 294);
-            this.CancelButton.Name = "CancelButton";
-            this.CancelButton.Size = new System.Drawing.Size(100, 28);
-            this.CancelButton.TabIndex = 2;
-            this.CancelButton.Text = "Add Folder...";
-            this.CancelButton.UseVisualStyleBackColor = true;
-            this.CancelButton.Enabled = false;
-            this.CancelButton.Click += new System.EventHandler(this.StartConversion);
+            this.AddFolderButton.Location = new System.Drawing.Point(114, 294);
+            this.AddFolderButton.Name = "AddFolderButton";
+            this.AddFolderButton.Size = new System.Drawing.Size(100, 28);
+            this.AddFolderButton.TabIndex = 2;
+            this.AddFolderButton.Text = "Add Folder...";
+            this.AddFolderButton.UseVisualStyleBackColor = true;
+            this.AddFolderButton.Enabled = false;
+            this.AddFolderButton.Click += new System.EventHandler(this.StartConversion);
             // 
-            // browseButton
+            // removeButton
             // 
-            this.browseButton.Location = new System.Drawing.Point(220, 294);
-            this.browseButton.Name = "browseButton";
-            this.browseButton.Size = new System.Drawing.Size(100, 28);
-            this.browseButton.TabIndex = 3;
-            this.browseButton.Text = "Remove";
-            this.browseButton.UseVisualStyleBackColor = true;
-            this.browseButton.Click += new System.EventHandler(this.OnRemoveSelectedFilesClick);
+            this.removeButton.Location = new System.Drawing.Point(220, 294);
+            this.removeButton.Name = "removeButton";
+            this.removeButton.Size = new System.Drawing.Size(100, 28);
+            this.removeButton.TabIndex = 3;
+            this.removeButton.Text = "Remove";
+            this.removeButton.UseVisualStyleBackColor = true;
+            this.removeButton.Click += new System.EventHandler(this.OnRemoveSelectedFilesClick);
             // 
-            // startButton
+            // clearButton
             // 
-            this.startButton.Location = new System.Drawing.Point(326, 294);
-            this.startButton.Name = "startButton";
-            this.startButton.Size = new System.Drawing.Size(100, 28);
-            this.startButton.TabIndex = 4;
-            this.startButton.Text = "Clear";
-            this.startButton.UseVisualStyleBackColor = true;
-            this.startButton.Click += new System.EventHandler(this.OnClearClick);
+            this.clearButton.Location = new System.Drawing.Point(326, 294);
+            this.clearButton.Name = "clearButton";
+            this.clearButton.Size = new System.Drawing.Size(100, 28);
+            this.clearButton.TabIndex = 4;
+            this.clearButton.Text = "Clear";
+            this.clearButton.UseVisualStyleBackColor = true;
+            this.clearButton.Click += new System.EventHandler(this.OnClearClick);
             // 
             // PreviewPanel
             // 
             this.PreviewPanel.Controls.Add(this.ImageView);
-            this.PreviewPanel.Controls.Add(this.StatusLabel2);
-            this.PreviewPanel.Controls.Add(this.ZoomOutButton);
-            this.PreviewPanel.Controls.Add(this.PrintButton);
-            this.PreviewPanel.Controls.Add(this.ZoomInButton);
-            this.PreviewPanel.Controls.Add(this.ReloadButton);
+            this.PreviewPanel.Controls.Add(this.PageLabel);
+            this.PreviewPanel.Controls.Add(this.FirstPageButton);
+            this.PreviewPanel.Controls.Add(this.PreviousPageButton);
+            this.PreviewPanel.Controls.Add(this.NextPageButton);
+            this.PreviewPanel.Controls.Add(this.LastPageButton);
             // 
             // PreviewPanel
             // 
@@ -395,57 +395,57 @@ namespace PDF_to_Image_Converter
             this.ImageView.TabIndex = 0;
             this.ImageView.TabStop = false;
             // 
-            // StatusLabel2
+            // PageLabel
             // 
-            this.StatusLabel2.Location = new System.Drawing.Point(6, 408);
-            this.StatusLabel2.Name = "StatusLabel2";
-            this.StatusLabel2.Size = new System.Drawing.Size(310, 14);
-            this.StatusLabel2.TabIndex = 1;
-            this.StatusLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.PageLabel.Location = new System.Drawing.Point(6, 408);
+            this.PageLabel.Name = "PageLabel";
+            this.PageLabel.Size = new System.Drawing.Size(310, 14);
+            this.PageLabel.TabIndex = 1;
+            this.PageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // ZoomOutButton
+            // FirstPageButton
             // 
-            this.ZoomOutButton.Location = new System.Drawing.Point(6, 423);
-            this.ZoomOutButton.Name = "ZoomOutButton";
-            this.ZoomOutButton.Size = new System.Drawing.Size(72, 24);
-            this.ZoomOutButton.TabIndex = 2;
-            this.ZoomOutButton.Text = "|<";
-            this.ZoomOutButton.UseVisualStyleBackColor = true;
-            this.ZoomOutButton.Enabled = false;
-            this.ZoomOutButton.Click += new System.EventHandler(this.GoToFirstPage);
+            this.FirstPageButton.Location = new System.Drawing.Point(6, 423);
+            this.FirstPageButton.Name = "FirstPageButton";
+            this.FirstPageButton.Size = new System.Drawing.Size(72, 24);
+            this.FirstPageButton.TabIndex = 2;
+            this.FirstPageButton.Text = "|<";
+            this.FirstPageButton.UseVisualStyleBackColor = true;
+            this.FirstPageButton.Enabled = false;
+            this.FirstPageButton.Click += new System.EventHandler(this.GoToFirstPage);
             // 
-            // PrintButton
+            // PreviousPageButton
             // 
-            this.PrintButton.Location = new System.Drawing.Point(84, 423);
-            this.PrintButton.Name = "PrintButton";
-            this.PrintButton.Size = new System.Drawing.Size(72, 24);
-            this.PrintButton.TabIndex = 3;
-            this.PrintButton.Text = "<";
-            this.PrintButton.UseVisualStyleBackColor = true;
-            this.PrintButton.Enabled = false;
-            this.PrintButton.Click += new System.EventHandler(this.GoToPreviousPage);
+            this.PreviousPageButton.Location = new System.Drawing.Point(84, 423);
+            this.PreviousPageButton.Name = "PreviousPageButton";
+            this.PreviousPageButton.Size = new System.Drawing.Size(72, 24);
+            this.PreviousPageButton.TabIndex = 3;
+            this.PreviousPageButton.Text = "<";
+            this.PreviousPageButton.UseVisualStyleBackColor = true;
+            this.PreviousPageButton.Enabled = false;
+            this.PreviousPageButton.Click += new System.EventHandler(this.GoToPreviousPage);
             // 
-            // ZoomInButton
+            // NextPageButton
             // 
-            this.ZoomInButton.Location = new System.Drawing.Point(162, 423);
-            this.ZoomInButton.Name = "ZoomInButton";
-            this.ZoomInButton.Size = new System.Drawing.Size(72, 24);
-            this.ZoomInButton.TabIndex = 4;
-            this.ZoomInButton.Text = ">";
-            this.ZoomInButton.UseVisualStyleBackColor = true;
-            this.ZoomInButton.Enabled = false;
-            this.ZoomInButton.Click += new System.EventHandler(this.GoToNextPage);
+            this.NextPageButton.Location = new System.Drawing.Point(162, 423);
+            this.NextPageButton.Name = "NextPageButton";
+            this.NextPageButton.Size = new System.Drawing.Size(72, 24);
+            this.NextPageButton.TabIndex = 4;
+            this.NextPageButton.Text = ">";
+            this.NextPageButton.UseVisualStyleBackColor = true;
+            this.NextPageButton.Enabled = false;
+            this.NextPageButton.Click += new System.EventHandler(this.GoToNextPage);
             // 
-            // ReloadButton
+            // LastPageButton
             // 
-            this.ReloadButton.Location = new System.Drawing.Point(240, 423);
-            this.ReloadButton.Name = "ReloadButton";
-            this.ReloadButton.Size = new System.Drawing.Size(72, 24);
-            this.ReloadButton.TabIndex = 5;
-            this.ReloadButton.Text = ">|";
-            this.ReloadButton.UseVisualStyleBackColor = true;
-            this.ReloadButton.Enabled = false;
-            this.ReloadButton.Click += new System.EventHandler(this.GoToLastPage);
+            this.LastPageButton.Location = new System.Drawing.Point(240, 423);
+            this.LastPageButton.Name = "LastPageButton";
+            this.LastPageButton.Size = new System.Drawing.Size(72, 24);
+            this.LastPageButton.TabIndex = 5;
+            this.LastPageButton.Text = ">|";
+            this.LastPageButton.UseVisualStyleBackColor = true;
+            this.LastPageButton.Enabled = false;
+            this.LastPageButton.Click += new System.EventHandler(this.GoToLastPage);
             // 
             // OptionsGroup
             // 
@@ -466,12 +466,12 @@ namespace PDF_to_Image_Converter
             // 
             // formatGroupBox
             // 
-            this.formatGroupBox.Controls.Add(this.RadioEvenPages);
-            this.formatGroupBox.Controls.Add(this.PngOption);
             this.formatGroupBox.Controls.Add(this.JpegOption);
-            this.formatGroupBox.Controls.Add(this.GifOption);
+            this.formatGroupBox.Controls.Add(this.PngOption);
             this.formatGroupBox.Controls.Add(this.BmpOption);
-            this.formatGroupBox.Controls.Add(this.RangeGroupBox);
+            this.formatGroupBox.Controls.Add(this.GifOption);
+            this.formatGroupBox.Controls.Add(this.TiffOption);
+            this.formatGroupBox.Controls.Add(this.TiffModeGroupBox);
             // 
             // formatGroupBox
             // 
@@ -482,18 +482,18 @@ namespace PDF_to_Image_Converter
             this.formatGroupBox.TabStop = false;
             this.formatGroupBox.Text = "Format";
             // 
-            // RadioEvenPages
+            // JpegOption
             // 
-            this.RadioEvenPages.AutoSize = true;
-            this.RadioEvenPages.Location = new System.Drawing.Point(10, 18);
-            this.RadioEvenPages.Name = "RadioEvenPages";
-            this.RadioEvenPages.Size = new System.Drawing.Size(60, 17);
-            this.RadioEvenPages.TabIndex = 0;
-            this.RadioEvenPages.Text = "JPEG";
-            this.RadioEvenPages.UseVisualStyleBackColor = true;
-            this.RadioEvenPages.Checked = true;
-            this.RadioEvenPages.TabStop = true;
-            this.RadioEvenPages.CheckedChanged += new System.EventHandler(this.ApplyRadioSelection);
+            this.JpegOption.AutoSize = true;
+            this.JpegOption.Location = new System.Drawing.Point(10, 18);
+            this.JpegOption.Name = "JpegOption";
+            this.JpegOption.Size = new System.Drawing.Size(60, 17);
+            this.JpegOption.TabIndex = 0;
+            this.JpegOption.Text = "JPEG";
+            this.JpegOption.UseVisualStyleBackColor = true;
+            this.JpegOption.Checked = true;
+            this.JpegOption.TabStop = true;
+            this.JpegOption.CheckedChanged += new System.EventHandler(this.ApplyRadioSelection);
             // 
             // PngOption
             // 
@@ -506,16 +506,16 @@ namespace PDF_to_Image_Converter
             this.PngOption.UseVisualStyleBackColor = true;
             this.PngOption.CheckedChanged += new System.EventHandler(this.UpdatePageOptions);
             // 
-            // JpegOption
+            // BmpOption
             // 
-            this.JpegOption.AutoSize = true;
-            this.JpegOption.Location = new System.Drawing.Point(10, 62);
-            this.JpegOption.Name = "JpegOption";
-            this.JpegOption.Size = new System.Drawing.Size(60, 17);
-            this.JpegOption.TabIndex = 2;
-            this.JpegOption.Text = "BMP";
-            this.JpegOption.UseVisualStyleBackColor = true;
-            this.JpegOption.CheckedChanged += new System.EventHandler(this.UpdateRangeOptions);
+            this.BmpOption.AutoSize = true;
+            this.BmpOption.Location = new System.Drawing.Point(10, 62);
+            this.BmpOption.Name = "BmpOption";
+            this.BmpOption.Size = new System.Drawing.Size(60, 17);
+            this.BmpOption.TabIndex = 2;
+            this.BmpOption.Text = "BMP";
+            this.BmpOption.UseVisualStyleBackColor = true;
+            this.BmpOption.CheckedChanged += new System.EventHandler(this.UpdateRangeOptions);
             // 
             // GifOption
             // 
@@ -528,61 +528,61 @@ namespace PDF_to_Image_Converter
             this.GifOption.UseVisualStyleBackColor = true;
             this.GifOption.CheckedChanged += new System.EventHandler(this.SyncOptionStates);
             // 
-            // BmpOption
+            // TiffOption
             // 
-            this.BmpOption.AutoSize = true;
-            this.BmpOption.Location = new System.Drawing.Point(10, 106);
-            this.BmpOption.Name = "BmpOption";
-            this.BmpOption.Size = new System.Drawing.Size(60, 17);
-            this.BmpOption.TabIndex = 4;
-            this.BmpOption.Text = "TIFF";
-            this.BmpOption.UseVisualStyleBackColor = true;
-            this.BmpOption.CheckedChanged += new System.EventHandler(this.UpdateRangeGroupState);
+            this.TiffOption.AutoSize = true;
+            this.TiffOption.Location = new System.Drawing.Point(10, 106);
+            this.TiffOption.Name = "TiffOption";
+            this.TiffOption.Size = new System.Drawing.Size(60, 17);
+            this.TiffOption.TabIndex = 4;
+            this.TiffOption.Text = "TIFF";
+            this.TiffOption.UseVisualStyleBackColor = true;
+            this.TiffOption.CheckedChanged += new System.EventHandler(this.UpdateRangeGroupState);
             // 
-            // RangeGroupBox
+            // TiffModeGroupBox
             // 
-            this.RangeGroupBox.Controls.Add(this.formatOptionSix);
-            this.RangeGroupBox.Controls.Add(this.colorRadioButton);
+            this.TiffModeGroupBox.Controls.Add(this.singlePageTiffOption);
+            this.TiffModeGroupBox.Controls.Add(this.multiPageTiffOption);
             // 
-            // RangeGroupBox
+            // TiffModeGroupBox
             // 
-            this.RangeGroupBox.Enabled = false;
-            this.RangeGroupBox.Location = new System.Drawing.Point(8, 130);
-            this.RangeGroupBox.Name = "RangeGroupBox";
-            this.RangeGroupBox.Size = new System.Drawing.Size(184, 66);
-            this.RangeGroupBox.TabIndex = 5;
-            this.RangeGroupBox.TabStop = false;
-            this.RangeGroupBox.Text = "TIFF";
+            this.TiffModeGroupBox.Enabled = false;
+            this.TiffModeGroupBox.Location = new System.Drawing.Point(8, 130);
+            this.TiffModeGroupBox.Name = "TiffModeGroupBox";
+            this.TiffModeGroupBox.Size = new System.Drawing.Size(184, 66);
+            this.TiffModeGroupBox.TabIndex = 5;
+            this.TiffModeGroupBox.TabStop = false;
+            this.TiffModeGroupBox.Text = "TIFF";
             // 
-            // formatOptionSix
+            // singlePageTiffOption
             // 
-            this.formatOptionSix.AutoSize = true;
-            this.formatOptionSix.Location = new System.Drawing.Point(10, 18);
-            this.formatOptionSix.Name = "formatOptionSix";
-            this.formatOptionSix.Size = new System.Drawing.Size(150, 17);
-            this.formatOptionSix.TabIndex = 0;
-            this.formatOptionSix.Text = "One file a page";
-            this.formatOptionSix.UseVisualStyleBackColor = true;
-            this.formatOptionSix.Checked = true;
-            this.formatOptionSix.TabStop = true;
-            this.formatOptionSix.CheckedChanged += new System.EventHandler(this.UpdateRadioButtons);
+            this.singlePageTiffOption.AutoSize = true;
+            this.singlePageTiffOption.Location = new System.Drawing.Point(10, 18);
+            this.singlePageTiffOption.Name = "singlePageTiffOption";
+            this.singlePageTiffOption.Size = new System.Drawing.Size(150, 17);
+            this.singlePageTiffOption.TabIndex = 0;
+            this.singlePageTiffOption.Text = "One file a page";
+            this.singlePageTiffOption.UseVisualStyleBackColor = true;
+            this.singlePageTiffOption.Checked = true;
+            this.singlePageTiffOption.TabStop = true;
+            this.singlePageTiffOption.CheckedChanged += new System.EventHandler(this.UpdateRadioButtons);
             // 
-            // colorRadioButton
+            // multiPageTiffOption
             // 
-            this.colorRadioButton.AutoSize = true;
-            this.colorRadioButton.Location = new System.Drawing.Point(10, 40);
-            this.colorRadioButton.Name = "colorRadioButton";
-            this.colorRadioButton.Size = new System.Drawing.Size(150, 17);
-            this.colorRadioButton.TabIndex = 1;
-            this.colorRadioButton.Text = "One multipage file";
-            this.colorRadioButton.UseVisualStyleBackColor = true;
-            this.colorRadioButton.CheckedChanged += new System.EventHandler(this.OnRangeOptionChanged);
+            this.multiPageTiffOption.AutoSize = true;
+            this.multiPageTiffOption.Location = new System.Drawing.Point(10, 40);
+            this.multiPageTiffOption.Name = "multiPageTiffOption";
+            this.multiPageTiffOption.Size = new System.Drawing.Size(150, 17);
+            this.multiPageTiffOption.TabIndex = 1;
+            this.multiPageTiffOption.Text = "One multipage file";
+            this.multiPageTiffOption.UseVisualStyleBackColor = true;
+            this.multiPageTiffOption.CheckedChanged += new System.EventHandler(this.OnRangeOptionChanged);
             // 
             // outputGroupBox
             // 
-            this.outputGroupBox.Controls.Add(this.AllPagesOption);
-            this.outputGroupBox.Controls.Add(this.AllPagesRadio);
-            this.outputGroupBox.Controls.Add(this.StatusLabel);
+            this.outputGroupBox.Controls.Add(this.BesideSourceOption);
+            this.outputGroupBox.Controls.Add(this.ChosenFolderOption);
+            this.outputGroupBox.Controls.Add(this.OutputFolderLabel);
             // 
             // outputGroupBox
             // 
@@ -593,37 +593,37 @@ namespace PDF_to_Image_Converter
             this.outputGroupBox.TabStop = false;
             this.outputGroupBox.Text = "Output folder";
             // 
-            // AllPagesOption
+            // BesideSourceOption
             // 
-            this.AllPagesOption.AutoSize = true;
-            this.AllPagesOption.Location = new System.Drawing.Point(10, 18);
-            this.AllPagesOption.Name = "AllPagesOption";
-            this.AllPagesOption.Size = new System.Drawing.Size(200, 17);
-            this.AllPagesOption.TabIndex = 0;
-            this.AllPagesOption.Text = "Beside the PDF file";
-            this.AllPagesOption.UseVisualStyleBackColor = true;
-            this.AllPagesOption.Checked = true;
-            this.AllPagesOption.TabStop = true;
-            this.AllPagesOption.CheckedChanged += new System.EventHandler(this.HandleFolderChanged);
+            this.BesideSourceOption.AutoSize = true;
+            this.BesideSourceOption.Location = new System.Drawing.Point(10, 18);
+            this.BesideSourceOption.Name = "BesideSourceOption";
+            this.BesideSourceOption.Size = new System.Drawing.Size(200, 17);
+            this.BesideSourceOption.TabIndex = 0;
+            this.BesideSourceOption.Text = "Beside the PDF file";
+            this.BesideSourceOption.UseVisualStyleBackColor = true;
+            this.BesideSourceOption.Checked = true;
+            this.BesideSourceOption.TabStop = true;
+            this.BesideSourceOption.CheckedChanged += new System.EventHandler(this.HandleFolderChanged);
             // 
-            // AllPagesRadio
+            // ChosenFolderOption
             // 
-            this.AllPagesRadio.AutoSize = true;
-            this.AllPagesRadio.Location = new System.Drawing.Point(10, 40);
-            this.AllPagesRadio.Name = "AllPagesRadio";
-            this.AllPagesRadio.Size = new System.Drawing.Size(200, 17);
-            this.AllPagesRadio.TabIndex = 1;
-            this.AllPagesRadio.Text = "In a folder I choose";
-            this.AllPagesRadio.UseVisualStyleBackColor = true;
-            this.AllPagesRadio.CheckedChanged += new System.EventHandler(this.ConvertPages);
+            this.ChosenFolderOption.AutoSize = true;
+            this.ChosenFolderOption.Location = new System.Drawing.Point(10, 40);
+            this.ChosenFolderOption.Name = "ChosenFolderOption";
+            this.ChosenFolderOption.Size = new System.Drawing.Size(200, 17);
+            this.ChosenFolderOption.TabIndex = 1;
+            this.ChosenFolderOption.Text = "In a folder I choose";
+            this.ChosenFolderOption.UseVisualStyleBackColor = true;
+            this.ChosenFolderOption.CheckedChanged += new System.EventHandler(this.ConvertPages);
             // 
-            // StatusLabel
+            // OutputFolderLabel
             // 
-            this.StatusLabel.Location = new System.Drawing.Point(10, 62);
-            this.StatusLabel.Name = "StatusLabel";
-            this.StatusLabel.Size = new System.Drawing.Size(320, 18);
-            this.StatusLabel.TabIndex = 2;
-            this.StatusLabel.TextChanged += new System.EventHandler(this.StatusLabel_TextChanged);
+            this.OutputFolderLabel.Location = new System.Drawing.Point(10, 62);
+            this.OutputFolderLabel.Name = "OutputFolderLabel";
+            this.OutputFolderLabel.Size = new System.Drawing.Size(320, 18);
+            this.OutputFolderLabel.TabIndex = 2;
+            this.OutputFolderLabel.TextChanged += new System.EventHandler(this.OutputFolderLabel_TextChanged);
             // 
             // dpiGroupBox
             // 
@@ -631,9 +631,9 @@ namespace PDF_to_Image_Converter
             this.dpiGroupBox.Controls.Add(this.DpiTrackBar);
             this.dpiGroupBox.Controls.Add(this.DpiTextBox);
             this.dpiGroupBox.Controls.Add(this.dpiLabel);
-            this.dpiGroupBox.Controls.Add(this.FileLabel);
+            this.dpiGroupBox.Controls.Add(this.DpiValueLabel);
             this.dpiGroupBox.Controls.Add(this.resolutionLabel);
-            this.dpiGroupBox.Controls.Add(this.StatusLabel3);
+            this.dpiGroupBox.Controls.Add(this.OutputSizeLabel);
             this.dpiGroupBox.Controls.Add(this.widthLabel);
             // 
             // dpiGroupBox
@@ -685,13 +685,13 @@ namespace PDF_to_Image_Converter
             this.dpiLabel.TabIndex = 3;
             this.dpiLabel.Text = "DPI:";
             // 
-            // FileLabel
+            // DpiValueLabel
             // 
-            this.FileLabel.AutoSize = true;
-            this.FileLabel.Location = new System.Drawing.Point(278, 21);
-            this.FileLabel.Name = "FileLabel";
-            this.FileLabel.TabIndex = 4;
-            this.FileLabel.Text = "150";
+            this.DpiValueLabel.AutoSize = true;
+            this.DpiValueLabel.Location = new System.Drawing.Point(278, 21);
+            this.DpiValueLabel.Name = "DpiValueLabel";
+            this.DpiValueLabel.TabIndex = 4;
+            this.DpiValueLabel.Text = "150";
             // 
             // resolutionLabel
             // 
@@ -701,12 +701,12 @@ namespace PDF_to_Image_Converter
             this.resolutionLabel.TabIndex = 5;
             this.resolutionLabel.Text = "Size:";
             // 
-            // StatusLabel3
+            // OutputSizeLabel
             // 
-            this.StatusLabel3.AutoSize = true;
-            this.StatusLabel3.Location = new System.Drawing.Point(226, 46);
-            this.StatusLabel3.Name = "StatusLabel3";
-            this.StatusLabel3.TabIndex = 6;
+            this.OutputSizeLabel.AutoSize = true;
+            this.OutputSizeLabel.Location = new System.Drawing.Point(226, 46);
+            this.OutputSizeLabel.Name = "OutputSizeLabel";
+            this.OutputSizeLabel.TabIndex = 6;
             // 
             // widthLabel
             // 
@@ -783,10 +783,10 @@ namespace PDF_to_Image_Converter
             this.conversionWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.ConvertPdfPages);
             this.conversionWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnConversionProgressCompleted);
             // 
-            // conversionWorker2
+            // previewWorker
             // 
-            this.conversionWorker2.DoWork += new System.ComponentModel.DoWorkEventHandler(this.btnConvert_Click);
-            this.conversionWorker2.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnLoadProgressCompleted);
+            this.previewWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.btnConvert_Click);
+            this.previewWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnLoadProgressCompleted);
             // 
             // frmMain
             // 
@@ -797,7 +797,7 @@ namespace PDF_to_Image_Converter
             this.Controls.Add(this.OptionsGroup);
             this.Controls.Add(this.PreviewPanel);
             this.Controls.Add(this.filesGroupBox);
-            this.Controls.Add(this.previewButton);
+            this.Controls.Add(this.bannerButton);
             this.Controls.Add(this.mainMenuStrip);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MainMenuStrip = this.mainMenuStrip;
@@ -819,8 +819,8 @@ namespace PDF_to_Image_Converter
             this.OptionsGroup.ResumeLayout(false);
             this.formatGroupBox.ResumeLayout(false);
             this.formatGroupBox.PerformLayout();
-            this.RangeGroupBox.ResumeLayout(false);
-            this.RangeGroupBox.PerformLayout();
+            this.TiffModeGroupBox.ResumeLayout(false);
+            this.TiffModeGroupBox.PerformLayout();
             this.outputGroupBox.ResumeLayout(false);
             this.outputGroupBox.PerformLayout();
             this.dpiGroupBox.ResumeLayout(false);

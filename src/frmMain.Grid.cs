@@ -17,16 +17,16 @@ namespace PDF_to_Image_Converter
 		/// </summary>
 		private void OnRangeOptionChanged(object e, EventArgs o)
 		{
-			if (this.AllPagesOption.Checked)
+			if (this.BesideSourceOption.Checked)
 			{
-				this.AllPagesOption.Checked = false;
-				this.AllPagesOption.Checked = true;
+				this.BesideSourceOption.Checked = false;
+				this.BesideSourceOption.Checked = true;
 			}
 
-			if (this.AllPagesRadio.Checked)
+			if (this.ChosenFolderOption.Checked)
 			{
-				this.AllPagesRadio.Checked = false;
-				this.AllPagesRadio.Checked = true;
+				this.ChosenFolderOption.Checked = false;
+				this.ChosenFolderOption.Checked = true;
 			}
 		}
 
@@ -262,11 +262,11 @@ namespace PDF_to_Image_Converter
 		/// </summary>
 		private void SetControlsEnabled(bool e)
 		{
-			if (this.AllPagesOption.Checked)
+			if (this.BesideSourceOption.Checked)
 			{
 				try
 				{
-					this.AllPagesOption.Checked = false;
+					this.BesideSourceOption.Checked = false;
 				}
 				catch (Exception)
 				{
@@ -274,18 +274,18 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					this.AllPagesOption.Checked = true;
+					this.BesideSourceOption.Checked = true;
 				}
 				catch (Exception)
 				{
 				}
 			}
 
-			if (this.AllPagesRadio.Checked)
+			if (this.ChosenFolderOption.Checked)
 			{
 				try
 				{
-					this.AllPagesRadio.Checked = false;
+					this.ChosenFolderOption.Checked = false;
 				}
 				catch (Exception)
 				{
@@ -293,7 +293,7 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					this.AllPagesRadio.Checked = true;
+					this.ChosenFolderOption.Checked = true;
 				}
 				catch (Exception)
 				{
@@ -325,9 +325,9 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					if (!this.ExportMenuItem.Enabled)
+					if (!this.ConvertMenuItem.Enabled)
 					{
-						this.ExportMenuItem.Enabled = true;
+						this.ConvertMenuItem.Enabled = true;
 					}
 				}
 				catch (Exception)
@@ -338,9 +338,9 @@ namespace PDF_to_Image_Converter
 			{
 				try
 				{
-					if (this.ExportMenuItem.Enabled)
+					if (this.ConvertMenuItem.Enabled)
 					{
-						this.ExportMenuItem.Enabled = false;
+						this.ConvertMenuItem.Enabled = false;
 					}
 				}
 				catch (Exception)
@@ -371,7 +371,7 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					this.StatusLabel2.Text = StringTable.StringLookup.GetString(4928);
+					this.PageLabel.Text = StringTable.StringLookup.GetString(4928);
 				}
 				catch (Exception)
 				{
@@ -379,9 +379,9 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					if (this.StatusLabel2.Enabled)
+					if (this.PageLabel.Enabled)
 					{
-						this.ReloadButton.Enabled = false;
+						this.LastPageButton.Enabled = false;
 					}
 				}
 				catch (Exception)
@@ -390,9 +390,9 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					if (this.ZoomOutButton.Enabled)
+					if (this.FirstPageButton.Enabled)
 					{
-						this.ZoomOutButton.Enabled = false;
+						this.FirstPageButton.Enabled = false;
 					}
 				}
 				catch (Exception)
@@ -401,9 +401,9 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					if (this.PrintButton.Enabled)
+					if (this.PreviousPageButton.Enabled)
 					{
-						this.PrintButton.Enabled = false;
+						this.PreviousPageButton.Enabled = false;
 					}
 				}
 				catch (Exception)
@@ -412,9 +412,9 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					if (this.ZoomInButton.Enabled)
+					if (this.NextPageButton.Enabled)
 					{
-						this.ZoomInButton.Enabled = false;
+						this.NextPageButton.Enabled = false;
 					}
 				}
 				catch (Exception)
@@ -423,9 +423,9 @@ namespace PDF_to_Image_Converter
 
 				try
 				{
-					if (this.ReloadButton.Enabled)
+					if (this.LastPageButton.Enabled)
 					{
-						this.ReloadButton.Enabled = false;
+						this.LastPageButton.Enabled = false;
 					}
 				}
 				catch (Exception)

@@ -49,7 +49,7 @@ namespace PDF_to_Image_Converter
 		private void OnConvertButtonClick(object sender, EventArgs e)
 		{
 			// The chosen format's text in lower case is the page files' extension.
-			foreach (RadioButton format in new RadioButton[] { RadioEvenPages, PngOption, JpegOption, GifOption, BmpOption })
+			foreach (RadioButton format in new RadioButton[] { JpegOption, PngOption, BmpOption, GifOption, TiffOption })
 			{
 				if (format.Checked)
 				{

@@ -180,7 +180,7 @@ namespace PDF_to_Image_Converter
 
                 // The worker is started before the modal dialog is shown, so the worker is
                 // expected to close the dialog when it finishes; ShowDialog blocks until then.
-                conversionWorker2.RunWorkerAsync();
+                previewWorker.RunWorkerAsync();
 
                 try
                 {
@@ -264,37 +264,37 @@ namespace PDF_to_Image_Converter
                 {
                     if (pageCount == (CurrentPage + 1))
                     {
-                        ZoomOutButton.Enabled = true;
-                        PrintButton.Enabled = true;
-                        ZoomInButton.Enabled = false;
-                        ReloadButton.Enabled = false;
+                        FirstPageButton.Enabled = true;
+                        PreviousPageButton.Enabled = true;
+                        NextPageButton.Enabled = false;
+                        LastPageButton.Enabled = false;
                     }
                     else if (CurrentPage == 0)
                     {
-                        ZoomOutButton.Enabled = false;
-                        PrintButton.Enabled = false;
-                        ZoomInButton.Enabled = true;
-                        ReloadButton.Enabled = true;
+                        FirstPageButton.Enabled = false;
+                        PreviousPageButton.Enabled = false;
+                        NextPageButton.Enabled = true;
+                        LastPageButton.Enabled = true;
                     }
                     else
                     {
-                        ZoomOutButton.Enabled = true;
-                        PrintButton.Enabled = true;
-                        ZoomInButton.Enabled = true;
-                        ReloadButton.Enabled = true;
+                        FirstPageButton.Enabled = true;
+                        PreviousPageButton.Enabled = true;
+                        NextPageButton.Enabled = true;
+                        LastPageButton.Enabled = true;
                     }
                 }
                 else
                 {
-                    ZoomOutButton.Enabled = false;
-                    PrintButton.Enabled = false;
-                    ZoomInButton.Enabled = false;
-                    ReloadButton.Enabled = false;
+                    FirstPageButton.Enabled = false;
+                    PreviousPageButton.Enabled = false;
+                    NextPageButton.Enabled = false;
+                    LastPageButton.Enabled = false;
                 }
 
-                StatusLabel2.Text = string.Concat(new object[] { StringTable.StringLookup.GetString(5292), (object) (CurrentPage + 1), StringTable.StringLookup.GetString(5280), (object) pageCount });
+                PageLabel.Text = string.Concat(new object[] { StringTable.StringLookup.GetString(5292), (object) (CurrentPage + 1), StringTable.StringLookup.GetString(5280), (object) pageCount });
 
-                StatusLabel2.Refresh();
+                PageLabel.Refresh();
             }
 
             catch (System.Exception)

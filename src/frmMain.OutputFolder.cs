@@ -12,7 +12,7 @@ namespace PDF_to_Image_Converter
         {
             int intDataGridRow;
 
-            if (!AllPagesRadio.Checked)
+            if (!ChosenFolderOption.Checked)
             {
                 return;
             }
@@ -27,14 +27,14 @@ namespace PDF_to_Image_Converter
                     // On cancel, the all-pages option is set back on. Every early exit in this
                     // branch does the same, so the form is never left on the folder choice without
                     // a usable folder.
-                    AllPagesOption.Checked = true;
+                    BesideSourceOption.Checked = true;
                     return;
                 }
 
                 if (IsNullOrEmpty(outputFolderDialog.SelectedPath))
                 {
                     MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + outputFolderDialog.SelectedPath);
-                    AllPagesOption.Checked = true;
+                    BesideSourceOption.Checked = true;
                     return;
                 }
 
@@ -43,21 +43,21 @@ namespace PDF_to_Image_Converter
                 if (IsNullOrEmpty(Trim(outputFolderDialog.SelectedPath)))
                 {
                     MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + Trim(outputFolderDialog.SelectedPath));
-                    AllPagesOption.Checked = true;
+                    BesideSourceOption.Checked = true;
                     return;
                 }
 
                 if (!DirectoryExists(Trim(outputFolderDialog.SelectedPath)))
                 {
                     MessageBox.Show(frmMain.clsMessages.sFolderLocateFail + Trim(outputFolderDialog.SelectedPath));
-                    AllPagesOption.Checked = true;
+                    BesideSourceOption.Checked = true;
                     return;
                 }
             }
 
             // The status line shows the folder at the start of the loop. If rows exist, it is
             // overwritten at the end.
-            StatusLabel.Text = Trim(outputFolderDialog.SelectedPath);
+            OutputFolderLabel.Text = Trim(outputFolderDialog.SelectedPath);
 
             // The row count is read again on every pass, so a change to the grid during the loop
             // changes how many rows are visited.
@@ -71,9 +71,9 @@ namespace PDF_to_Image_Converter
                 // These checks are separate ifs, not else-ifs. If several options are checked,
                 // each one writes the same target cell in turn, and the last checked option in
                 // this order wins.
-                if (RadioEvenPages.Checked)
+                if (JpegOption.Checked)
                 {
-                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(RadioEvenPages)))));
+                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(JpegOption)))));
                 }
 
                 if (PngOption.Checked)
@@ -81,9 +81,9 @@ namespace PDF_to_Image_Converter
                     SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(PngOption)))));
                 }
 
-                if (JpegOption.Checked)
+                if (BmpOption.Checked)
                 {
-                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(JpegOption)))));
+                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(BmpOption)))));
                 }
 
                 if (GifOption.Checked)
@@ -91,9 +91,9 @@ namespace PDF_to_Image_Converter
                     SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(GifOption)))));
                 }
 
-                if (BmpOption.Checked)
+                if (TiffOption.Checked)
                 {
-                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(BmpOption)))));
+                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(outputBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(TiffOption)))));
                 }
             }
 
@@ -101,7 +101,7 @@ namespace PDF_to_Image_Converter
             // whatever status text was set earlier.
             if (0 < GetCount(GetSelectedRows(FileGrid)))
             {
-                StatusLabel.Text = ConcatStrings(RemoveExtension(GetCellValue(GetCell(GetCells(GetSelectedRow(GetSelectedRows(FileGrid), 0)), StringTable.StringLookup.GetString(4238)))), StringTable.StringLookup.GetString(4260));
+                OutputFolderLabel.Text = ConcatStrings(RemoveExtension(GetCellValue(GetCell(GetCells(GetSelectedRow(GetSelectedRows(FileGrid), 0)), StringTable.StringLookup.GetString(4238)))), StringTable.StringLookup.GetString(4260));
             }
         }
 
@@ -112,7 +112,7 @@ namespace PDF_to_Image_Converter
 
             // This handler only acts in all-pages mode. In that mode it clears the chosen folder,
             // so targets are built beside each source file.
-            if (!AllPagesOption.Checked)
+            if (!BesideSourceOption.Checked)
             {
                 return;
             }
@@ -123,7 +123,7 @@ namespace PDF_to_Image_Converter
             // shown.
             if (GetRowCount(FileGrid) <= 0)
             {
-                StatusLabel.Text = StringTable.StringLookup.GetString(4510);
+                OutputFolderLabel.Text = StringTable.StringLookup.GetString(4510);
                 return;
             }
 
@@ -147,9 +147,9 @@ namespace PDF_to_Image_Converter
                 // tested above.
                 var sourceBase = RemoveExtension(GetCellValue(GetCell(cells, StringTable.StringLookup.GetString(862))));
 
-                if (RadioEvenPages.Checked)
+                if (JpegOption.Checked)
                 {
-                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(RadioEvenPages)))));
+                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(JpegOption)))));
                 }
 
                 if (PngOption.Checked)
@@ -157,9 +157,9 @@ namespace PDF_to_Image_Converter
                     SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(PngOption)))));
                 }
 
-                if (JpegOption.Checked)
+                if (BmpOption.Checked)
                 {
-                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(JpegOption)))));
+                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(BmpOption)))));
                 }
 
                 if (GifOption.Checked)
@@ -167,9 +167,9 @@ namespace PDF_to_Image_Converter
                     SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(GifOption)))));
                 }
 
-                if (BmpOption.Checked)
+                if (TiffOption.Checked)
                 {
-                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(BmpOption)))));
+                    SetCellValue(GetCell(cells, StringTable.StringLookup.GetString(4238)), Trim(ConcatStrings(sourceBase, StringTable.StringLookup.GetString(3966), ToLower(GetText(TiffOption)))));
                 }
             }
 
@@ -177,7 +177,7 @@ namespace PDF_to_Image_Converter
             // check above guards against indexing an empty collection.
             if (0 < GetCount(GetSelectedRows(FileGrid)))
             {
-                StatusLabel.Text = ConcatStrings(RemoveExtension(GetCellValue(GetCell(GetCells(GetSelectedRow(GetSelectedRows(FileGrid), 0)), StringTable.StringLookup.GetString(4238)))), StringTable.StringLookup.GetString(4260));
+                OutputFolderLabel.Text = ConcatStrings(RemoveExtension(GetCellValue(GetCell(GetCells(GetSelectedRow(GetSelectedRows(FileGrid), 0)), StringTable.StringLookup.GetString(4238)))), StringTable.StringLookup.GetString(4260));
             }
         }
     }

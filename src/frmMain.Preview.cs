@@ -32,9 +32,9 @@ namespace PDF_to_Image_Converter
                 return;
             }
 
-            if (this.DpiTextBox.Text != this.FileLabel.Text)
+            if (this.DpiTextBox.Text != this.DpiValueLabel.Text)
             {
-                this.FileLabel.Text = this.DpiTextBox.Text;
+                this.DpiValueLabel.Text = this.DpiTextBox.Text;
             }
 
             if (0 < FileGrid.Rows.Count)
@@ -44,7 +44,7 @@ namespace PDF_to_Image_Converter
                 if (FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value == null
                     || String.IsNullOrEmpty(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString()))
                 {
-                    this.StatusLabel3.Text = String.Empty;
+                    this.OutputSizeLabel.Text = String.Empty;
                     return;
                 }
 
@@ -75,7 +75,7 @@ namespace PDF_to_Image_Converter
                     // Only the page size is read after Close; the reader is not used for content
                     // past this point.
                     reader.Close();
-                    this.StatusLabel3.Text = String.Concat(
+                    this.OutputSizeLabel.Text = String.Concat(
                         Convert.ToInt32(reader.GetPageSize(1).Width) * Convert.ToInt64(this.DpiTextBox.Text) / 72F,
                         StringTable.StringLookup.GetString(4148),
                         Convert.ToInt32(reader.GetPageSize(1).Height) * Convert.ToInt64(this.DpiTextBox.Text) / 72F);
@@ -91,14 +91,14 @@ namespace PDF_to_Image_Converter
                     catch { }
                     try
                     {
-                        this.StatusLabel3.Text = String.Empty;
+                        this.OutputSizeLabel.Text = String.Empty;
                     }
                     catch { }
                 }
             }
             else
             {
-                this.StatusLabel3.Text = String.Empty;
+                this.OutputSizeLabel.Text = String.Empty;
             }
         }
 
@@ -139,19 +139,19 @@ namespace PDF_to_Image_Converter
 
         void UpdateRangeGroupState(object e, EventArgs o)
         {
-            if (!this.BmpOption.Checked)
+            if (!this.TiffOption.Checked)
             {
-                this.RangeGroupBox.Enabled = false;
+                this.TiffModeGroupBox.Enabled = false;
                 return;
             }
 
-            this.RangeGroupBox.Enabled = true;
+            this.TiffModeGroupBox.Enabled = true;
             ReselectPageOptions();
         }
 
         void UpdateRangeOptions(object e, EventArgs o)
         {
-            if (!this.JpegOption.Checked)
+            if (!this.BmpOption.Checked)
             {
                 return;
             }
@@ -181,7 +181,7 @@ namespace PDF_to_Image_Converter
 
         void ApplyRadioSelection(object e, EventArgs o)
         {
-            if (!this.RadioEvenPages.Checked)
+            if (!this.JpegOption.Checked)
             {
                 return;
             }
@@ -196,16 +196,16 @@ namespace PDF_to_Image_Converter
         {
             // Unchecking and rechecking raises the CheckedChanged handlers again, so the page
             // choice is reapplied after the format changed.
-            if (this.AllPagesOption.Checked)
+            if (this.BesideSourceOption.Checked)
             {
-                this.AllPagesOption.Checked = false;
-                this.AllPagesOption.Checked = true;
+                this.BesideSourceOption.Checked = false;
+                this.BesideSourceOption.Checked = true;
             }
 
-            if (this.AllPagesRadio.Checked)
+            if (this.ChosenFolderOption.Checked)
             {
-                this.AllPagesRadio.Checked = false;
-                this.AllPagesRadio.Checked = true;
+                this.ChosenFolderOption.Checked = false;
+                this.ChosenFolderOption.Checked = true;
             }
         }
 

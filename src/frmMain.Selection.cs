@@ -24,15 +24,15 @@ namespace PDF_to_Image_Converter
             pageCount = 0;
             // Unchecking and rechecking a checked option makes its change handlers run again even
             // though the value ends the same.
-            if (AllPagesOption.Checked)
+            if (BesideSourceOption.Checked)
             {
-                AllPagesOption.Checked = false;
-                AllPagesOption.Checked = true;
+                BesideSourceOption.Checked = false;
+                BesideSourceOption.Checked = true;
             }
-            if (AllPagesRadio.Checked)
+            if (ChosenFolderOption.Checked)
             {
-                AllPagesRadio.Checked = false;
-                AllPagesRadio.Checked = true;
+                ChosenFolderOption.Checked = false;
+                ChosenFolderOption.Checked = true;
             }
             // A conversion needs a selected row with a non-empty source path; otherwise nothing
             // changes.
@@ -163,17 +163,17 @@ namespace PDF_to_Image_Converter
             RenderPage(0);
         }
 
-        void StatusLabel_TextChanged(object sender, EventArgs e)
+        void OutputFolderLabel_TextChanged(object sender, EventArgs e)
         {
             // Text under 50 characters gets a 10-point font and longer text 8 points. A new Font
             // is created on every text change.
-            if (StatusLabel.Text.Length < 50)
+            if (OutputFolderLabel.Text.Length < 50)
             {
-                StatusLabel.Font = new Font(StatusLabel.Font.FontFamily, 10);
+                OutputFolderLabel.Font = new Font(OutputFolderLabel.Font.FontFamily, 10);
             }
             else
             {
-                StatusLabel.Font = new Font(StatusLabel.Font.FontFamily, 8);
+                OutputFolderLabel.Font = new Font(OutputFolderLabel.Font.FontFamily, 8);
             }
         }
         #endregion
@@ -206,15 +206,15 @@ namespace PDF_to_Image_Converter
         #region "Radio Check Box Control"
         void UpdateRadioButtons(object sender, EventArgs e)
         {
-            if (AllPagesOption.Checked)
+            if (BesideSourceOption.Checked)
             {
-                AllPagesOption.Checked = false;
-                AllPagesOption.Checked = true;
+                BesideSourceOption.Checked = false;
+                BesideSourceOption.Checked = true;
             }
-            if (AllPagesRadio.Checked)
+            if (ChosenFolderOption.Checked)
             {
-                AllPagesRadio.Checked = false;
-                AllPagesRadio.Checked = true;
+                ChosenFolderOption.Checked = false;
+                ChosenFolderOption.Checked = true;
             }
         }
         #endregion

@@ -63,78 +63,78 @@ public partial class frmMain : Form
     private Label resolutionLabel;
     private TextBox DpiTextBox;
     private Label pageCountLabel;
-    private Label FileLabel;
+    private Label DpiValueLabel;
     private GroupBox outputGroupBox;
     private GroupBox formatGroupBox;
-    private Button setupButton;
+    private Button addFilesButton;
     private GroupBox OptionsGroup;
     public PictureBox ImageView;
     private MenuStrip mainMenuStrip;
     private ToolStripMenuItem fileMenuItem;
-    private ToolStripMenuItem openMenuItem;
-    private ToolStripMenuItem ExportMenuItem;
+    private ToolStripMenuItem addFilesMenuItem;
+    private ToolStripMenuItem ConvertMenuItem;
     private ToolStripMenuItem exitMenuItem;
     private ToolStripMenuItem helpMenuItem;
     private ToolStripMenuItem aboutMenuItem;
     private ToolStripMenuItem registerMenuItem;
     private ToolStripMenuItem purchaseMenuItem;
     private ToolStripMenuItem supportMenuItem;
-    private Button browseButton;
-    private Button startButton;
-    private Button CancelButton;
+    private Button removeButton;
+    private Button clearButton;
+    private Button AddFolderButton;
     private GroupBox conversionGroupBox;
     private DataGridView FileGrid;
     private GroupBox filesGroupBox;
     private GroupBox optionsGroupBox;
     private GroupBox qualityGroupBox;
-    private ToolStripMenuItem updateMenuItem;
+    private ToolStripMenuItem addFolderMenuItem;
     private GroupBox sizeGroupBox;
     private CheckBox keepAspectCheckBox;
     private ToolStripMenuItem activateMenuItem;
     private OpenFileDialog openFileDialog;
     private Timer activationTimer;
     private GroupBox dpiGroupBox;
-    private Button previewButton;
+    private Button bannerButton;
     private Panel PreviewPanel;
-    private Label StatusLabel2;
-    private Button PrintButton;
-    private Button ZoomInButton;
-    private Button ZoomOutButton;
-    private Button ReloadButton;
+    private Label PageLabel;
+    private Button PreviousPageButton;
+    private Button NextPageButton;
+    private Button FirstPageButton;
+    private Button LastPageButton;
     private FolderBrowserDialog FolderBrowser;
+    private RadioButton TiffOption;
     private RadioButton BmpOption;
-    private RadioButton JpegOption;
     private RadioButton PngOption;
-    private RadioButton RadioEvenPages;
-    private RadioButton AllPagesOption;
-    private RadioButton AllPagesRadio;
-    private GroupBox RangeGroupBox;
-    private RadioButton colorRadioButton;
-    private RadioButton formatOptionSix;
+    private RadioButton JpegOption;
+    private RadioButton BesideSourceOption;
+    private RadioButton ChosenFolderOption;
+    private GroupBox TiffModeGroupBox;
+    private RadioButton multiPageTiffOption;
+    private RadioButton singlePageTiffOption;
     private Label widthLabel;
-    private Label StatusLabel3;
+    private Label OutputSizeLabel;
     private Label dpiLabel;
     private GroupBox pagesGroupBox;
     private RadioButton allPagesRadioButton;
     private RadioButton pageRangeRadioButton;
     private DataGridViewImageColumn thumbnailColumn;
     private DataGridViewImageColumn previewColumn;
-    private DataGridViewImageColumn statusIconColumn;
+    private DataGridViewImageColumn lockIconColumn;
     private RadioButton GifOption;
     private BackgroundWorker conversionWorker;
     private Timer progressTimer;
     private FolderBrowserDialog outputFolderDialog;
     private DataGridViewImageColumn sourceIconColumn;
-    private DataGridViewImageColumn targetIconColumn;
+    private DataGridViewImageColumn convertedIconColumn;
     private DataGridViewTextBoxColumn fileNameColumn;
     private DataGridViewTextBoxColumn filePathColumn;
     private DataGridViewImageColumn pageImageColumn;
-    private DataGridViewTextBoxColumn pageNumberColumn;
-    private DataGridViewTextBoxColumn fileSizeColumn;
+    private DataGridViewTextBoxColumn pageCountColumn;
+    private DataGridViewTextBoxColumn outputFolderColumn;
     private DataGridViewTextBoxColumn statusColumn;
-    private DataGridViewTextBoxColumn messageColumn;
-    private BackgroundWorker conversionWorker2;
-    private Label StatusLabel;
+    private DataGridViewTextBoxColumn passwordColumn;
+    private BackgroundWorker previewWorker;
+    private Label OutputFolderLabel;
 
     /// <summary>
     /// Win32 import from wininet; its result alone decides IsConnectedToInternet.
@@ -179,9 +179,9 @@ public partial class frmMain : Form
         // Every change of output format resets the BMP and even-pages options and the title and
         // preview-button text.
         this.Text = Application.ProductName;
-        previewButton.Text = StringTable.StringLookup.GetString(0) + Application.ProductName;
-        BmpOption.Checked = true;
-        RadioEvenPages.Checked = true;
+        bannerButton.Text = StringTable.StringLookup.GetString(0) + Application.ProductName;
+        TiffOption.Checked = true;
+        JpegOption.Checked = true;
     }
 
     private void OnHelpMenuClick(object sender, EventArgs e)
@@ -204,7 +204,7 @@ public partial class frmMain : Form
             // the new text parses and lies in range, so the nested call does not show a second
             // message.
             DpiTextBox.Text = (ZoomBase * DpiTrackBar.Maximum).ToString();
-            FileLabel.Refresh();
+            DpiValueLabel.Refresh();
             MessageBox.Show(string.Concat(new string[] {
                 StringTable.StringLookup.GetString(26), ZoomBase.ToString(),
                 StringTable.StringLookup.GetString(74), (ZoomBase * DpiTrackBar.Maximum).ToString(),
@@ -220,7 +220,7 @@ public partial class frmMain : Form
         if (ZoomBase > entered)
         {
             DpiTextBox.Text = ZoomBase.ToString();
-            FileLabel.Refresh();
+            DpiValueLabel.Refresh();
             MessageBox.Show(string.Concat(new string[] {
                 StringTable.StringLookup.GetString(26), ZoomBase.ToString(),
                 StringTable.StringLookup.GetString(74), (ZoomBase * DpiTrackBar.Maximum).ToString(),
@@ -230,7 +230,7 @@ public partial class frmMain : Form
         else if (ZoomBase * DpiTrackBar.Maximum < entered)
         {
             DpiTextBox.Text = (ZoomBase * DpiTrackBar.Maximum).ToString();
-            FileLabel.Refresh();
+            DpiValueLabel.Refresh();
             MessageBox.Show(StringTable.StringLookup.GetString(128) + (ZoomBase * DpiTrackBar.Maximum).ToString());
         }
         else if (Convert.ToInt32(entered / ZoomBase) != DpiTrackBar.Value)
@@ -239,9 +239,9 @@ public partial class frmMain : Form
         }
         // The label is written only when it differs, which avoids a needless repaint on each
         // keystroke.
-        if (DpiTextBox.Text != FileLabel.Text)
+        if (DpiTextBox.Text != DpiValueLabel.Text)
         {
-            FileLabel.Text = DpiTextBox.Text;
+            DpiValueLabel.Text = DpiTextBox.Text;
         }
     }
 
@@ -278,7 +278,7 @@ public partial class frmMain : Form
 
     private void OnSetupButtonClick(object sender, EventArgs e)
     {
-        setupButton.PerformClick();
+        addFilesButton.PerformClick();
     }
 
     private void OnPurchaseMenuClick(object sender, EventArgs e)

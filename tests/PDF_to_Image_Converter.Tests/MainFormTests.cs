@@ -34,7 +34,7 @@ namespace PDF_to_Image_Converter.Tests
             var box = Control<TextBox>("DpiTextBox");
             bar.Value = 7;
             Assert.Equal("350", box.Text);
-            Assert.Equal("350", Control<Label>("FileLabel").Text);
+            Assert.Equal("350", Control<Label>("DpiValueLabel").Text);
             box.Text = "300";
             Ui.Drive(() => Ui.Call(box, "OnLeave", EventArgs.Empty));
             Assert.Equal(6, bar.Value);
@@ -54,7 +54,7 @@ namespace PDF_to_Image_Converter.Tests
             grid.Rows[0].Cells[Ui.Hidden(976)].Value = pdf;
             Control<TextBox>("DpiTextBox").Text = "72";
             // An A4 page at 72 DPI: width, the hidden separator, height.
-            Assert.Equal("595842", Control<Label>("StatusLabel3").Text);
+            Assert.Equal("595842", Control<Label>("OutputSizeLabel").Text);
         }
 
         [Fact]
@@ -86,7 +86,7 @@ namespace PDF_to_Image_Converter.Tests
                 Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(shown.Width / 2, shown.Height / 2).ToArgb());
             Assert.False(File.Exists(page) || File.Exists(Path.Combine(folder, "preview.png")));
             // The first of two pages: the forward buttons only.
-            Assert.True(Control<Button>("ZoomInButton").Enabled && !Control<Button>("ZoomOutButton").Enabled);
+            Assert.True(Control<Button>("NextPageButton").Enabled && !Control<Button>("FirstPageButton").Enabled);
         }
 
         [Theory]
@@ -99,7 +99,7 @@ namespace PDF_to_Image_Converter.Tests
             box.Text = entered;
             Ui.Drive(() => Ui.Call(box, "OnLeave", EventArgs.Empty));
             Assert.Equal(corrected, box.Text);
-            Assert.Equal(corrected, Control<Label>("FileLabel").Text);
+            Assert.Equal(corrected, Control<Label>("DpiValueLabel").Text);
             Assert.Single(Ui.Messages);
         }
 
@@ -119,7 +119,7 @@ namespace PDF_to_Image_Converter.Tests
         {
             var grid = Control<DataGridView>("FileGrid");
             var convert = Control<Button>("ConvertButton");
-            var export = Control<ToolStripMenuItem>("ExportMenuItem");
+            var export = Control<ToolStripMenuItem>("ConvertMenuItem");
             Ui.Drive(() =>
             {
                 // As adding files does: rows appended, then the controls enabled.
@@ -127,17 +127,17 @@ namespace PDF_to_Image_Converter.Tests
                 Ui.Call(main, "SetControlsEnabled", true);
                 grid.ClearSelection();
                 grid.Rows[1].Selected = true;
-                Control<Button>("browseButton").PerformClick();
+                Control<Button>("removeButton").PerformClick();
                 Assert.Equal(2, grid.RowCount);
                 Assert.True(convert.Enabled && export.Enabled);
                 grid.SelectAll();
-                Control<Button>("browseButton").PerformClick();
+                Control<Button>("removeButton").PerformClick();
                 Assert.Equal(0, grid.RowCount);
                 Assert.False(convert.Enabled || export.Enabled);
 
                 grid.RowCount = 2;
                 Ui.Call(main, "SetControlsEnabled", true);
-                Control<Button>("startButton").PerformClick();
+                Control<Button>("clearButton").PerformClick();
                 Assert.Equal(0, grid.RowCount);
                 Assert.False(convert.Enabled || export.Enabled);
             });

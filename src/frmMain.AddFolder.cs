@@ -15,12 +15,12 @@ namespace PDF_to_Image_Converter
 {
     public partial class frmMain : Form
     {
-        private void OnCancelClick(object sender, EventArgs e)
+        private void OnAddFolderMenuClick(object sender, EventArgs e)
         {
             this.AddFolderButton.PerformClick();
         }
 
-        private void StartConversion(object sender, EventArgs e)
+        private void AddFolder_Click(object sender, EventArgs e)
         {
             List<string> lstFiles;
             bool blFilesAdded;
@@ -302,7 +302,7 @@ namespace PDF_to_Image_Converter
         private void OnShown(object sender, EventArgs e)
         {
             // The output path is filled in once the form is first shown.
-            this.UpdateOutputPath(this, EventArgs.Empty);
+            this.OnDpiTrackBarChanged(this, EventArgs.Empty);
         }
     }
 }

@@ -131,27 +131,27 @@ namespace PDF_to_Image_Converter
             this.addFilesMenuItem.Name = "addFilesMenuItem";
             this.addFilesMenuItem.Text = "&Add Files...";
             this.addFilesMenuItem.Enabled = false;
-            this.addFilesMenuItem.Click += new System.EventHandler(this.OnSetupButtonClick);
+            this.addFilesMenuItem.Click += new System.EventHandler(this.OnAddFilesMenuClick);
             // 
             // addFolderMenuItem
             // 
             this.addFolderMenuItem.Name = "addFolderMenuItem";
             this.addFolderMenuItem.Text = "Add F&older...";
             this.addFolderMenuItem.Enabled = false;
-            this.addFolderMenuItem.Click += new System.EventHandler(this.OnCancelClick);
+            this.addFolderMenuItem.Click += new System.EventHandler(this.OnAddFolderMenuClick);
             // 
             // ConvertMenuItem
             // 
             this.ConvertMenuItem.Name = "ConvertMenuItem";
             this.ConvertMenuItem.Text = "&Convert";
             this.ConvertMenuItem.Enabled = false;
-            this.ConvertMenuItem.Click += new System.EventHandler(this.CancelConversion);
+            this.ConvertMenuItem.Click += new System.EventHandler(this.OnConvertMenuClick);
             // 
             // exitMenuItem
             // 
             this.exitMenuItem.Name = "exitMenuItem";
             this.exitMenuItem.Text = "E&xit";
-            this.exitMenuItem.Click += new System.EventHandler(this.OnHelpMenuClick);
+            this.exitMenuItem.Click += new System.EventHandler(this.OnExitMenuClick);
             // 
             // helpMenuItem
             // 
@@ -171,13 +171,13 @@ namespace PDF_to_Image_Converter
             // 
             this.aboutMenuItem.Name = "aboutMenuItem";
             this.aboutMenuItem.Text = "&About";
-            this.aboutMenuItem.Click += new System.EventHandler(this.OnSupportMailClick);
+            this.aboutMenuItem.Click += new System.EventHandler(this.OnAboutMenuClick);
             // 
             // supportMenuItem
             // 
             this.supportMenuItem.Name = "supportMenuItem";
             this.supportMenuItem.Text = "&Support";
-            this.supportMenuItem.Click += new System.EventHandler(this.OnAboutMenuClick);
+            this.supportMenuItem.Click += new System.EventHandler(this.OnSupportMenuClick);
             // 
             // purchaseMenuItem
             // 
@@ -191,7 +191,7 @@ namespace PDF_to_Image_Converter
             this.registerMenuItem.Text = "&Register";
             this.registerMenuItem.Enabled = false;
             this.registerMenuItem.Visible = false;
-            this.registerMenuItem.Click += new System.EventHandler(this.registerToolStripMenuItem1_Click);
+            this.registerMenuItem.Click += new System.EventHandler(this.OnRegisterMenuClick);
             // 
             // activateMenuItem
             // 
@@ -199,7 +199,7 @@ namespace PDF_to_Image_Converter
             this.activateMenuItem.Text = "A&ctivate";
             this.activateMenuItem.Enabled = false;
             this.activateMenuItem.Visible = false;
-            this.activateMenuItem.Click += new System.EventHandler(this.OnRegisterClick);
+            this.activateMenuItem.Click += new System.EventHandler(this.OnActivateMenuClick);
             // 
             // bannerButton
             // 
@@ -210,7 +210,7 @@ namespace PDF_to_Image_Converter
             this.bannerButton.Size = new System.Drawing.Size(896, 32);
             this.bannerButton.TabIndex = 1;
             this.bannerButton.UseVisualStyleBackColor = true;
-            this.bannerButton.Click += new System.EventHandler(this.OnPurchaseMenuClick);
+            this.bannerButton.Click += new System.EventHandler(this.OnBannerClick);
             // 
             // filesGroupBox
             // 
@@ -254,9 +254,9 @@ namespace PDF_to_Image_Converter
             this.FileGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.FileGrid.Size = new System.Drawing.Size(544, 270);
             this.FileGrid.TabIndex = 0;
-            this.FileGrid.SelectionChanged += new System.EventHandler(this.OnConvertClick);
-            this.FileGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnPageCellClick);
-            this.FileGrid.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnPageCellMouseDown);
+            this.FileGrid.SelectionChanged += new System.EventHandler(this.OnFileSelectionChanged);
+            this.FileGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnFileGridCellClick);
+            this.FileGrid.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnFileGridCellMouseDown);
             // 
             // filePathColumn
             // 
@@ -346,7 +346,7 @@ namespace PDF_to_Image_Converter
             this.AddFolderButton.Text = "Add Folder...";
             this.AddFolderButton.UseVisualStyleBackColor = true;
             this.AddFolderButton.Enabled = false;
-            this.AddFolderButton.Click += new System.EventHandler(this.StartConversion);
+            this.AddFolderButton.Click += new System.EventHandler(this.AddFolder_Click);
             // 
             // removeButton
             // 
@@ -493,7 +493,7 @@ namespace PDF_to_Image_Converter
             this.JpegOption.UseVisualStyleBackColor = true;
             this.JpegOption.Checked = true;
             this.JpegOption.TabStop = true;
-            this.JpegOption.CheckedChanged += new System.EventHandler(this.ApplyRadioSelection);
+            this.JpegOption.CheckedChanged += new System.EventHandler(this.OnJpegOptionChanged);
             // 
             // PngOption
             // 
@@ -504,7 +504,7 @@ namespace PDF_to_Image_Converter
             this.PngOption.TabIndex = 1;
             this.PngOption.Text = "PNG";
             this.PngOption.UseVisualStyleBackColor = true;
-            this.PngOption.CheckedChanged += new System.EventHandler(this.UpdatePageOptions);
+            this.PngOption.CheckedChanged += new System.EventHandler(this.OnPngOptionChanged);
             // 
             // BmpOption
             // 
@@ -515,7 +515,7 @@ namespace PDF_to_Image_Converter
             this.BmpOption.TabIndex = 2;
             this.BmpOption.Text = "BMP";
             this.BmpOption.UseVisualStyleBackColor = true;
-            this.BmpOption.CheckedChanged += new System.EventHandler(this.UpdateRangeOptions);
+            this.BmpOption.CheckedChanged += new System.EventHandler(this.OnBmpOptionChanged);
             // 
             // GifOption
             // 
@@ -526,7 +526,7 @@ namespace PDF_to_Image_Converter
             this.GifOption.TabIndex = 3;
             this.GifOption.Text = "GIF";
             this.GifOption.UseVisualStyleBackColor = true;
-            this.GifOption.CheckedChanged += new System.EventHandler(this.SyncOptionStates);
+            this.GifOption.CheckedChanged += new System.EventHandler(this.OnGifOptionChanged);
             // 
             // TiffOption
             // 
@@ -537,7 +537,7 @@ namespace PDF_to_Image_Converter
             this.TiffOption.TabIndex = 4;
             this.TiffOption.Text = "TIFF";
             this.TiffOption.UseVisualStyleBackColor = true;
-            this.TiffOption.CheckedChanged += new System.EventHandler(this.UpdateRangeGroupState);
+            this.TiffOption.CheckedChanged += new System.EventHandler(this.OnTiffOptionChanged);
             // 
             // TiffModeGroupBox
             // 
@@ -565,7 +565,7 @@ namespace PDF_to_Image_Converter
             this.singlePageTiffOption.UseVisualStyleBackColor = true;
             this.singlePageTiffOption.Checked = true;
             this.singlePageTiffOption.TabStop = true;
-            this.singlePageTiffOption.CheckedChanged += new System.EventHandler(this.UpdateRadioButtons);
+            this.singlePageTiffOption.CheckedChanged += new System.EventHandler(this.OnSinglePageTiffOptionChanged);
             // 
             // multiPageTiffOption
             // 
@@ -576,7 +576,7 @@ namespace PDF_to_Image_Converter
             this.multiPageTiffOption.TabIndex = 1;
             this.multiPageTiffOption.Text = "One multipage file";
             this.multiPageTiffOption.UseVisualStyleBackColor = true;
-            this.multiPageTiffOption.CheckedChanged += new System.EventHandler(this.OnRangeOptionChanged);
+            this.multiPageTiffOption.CheckedChanged += new System.EventHandler(this.OnMultiPageTiffOptionChanged);
             // 
             // outputGroupBox
             // 
@@ -604,7 +604,7 @@ namespace PDF_to_Image_Converter
             this.BesideSourceOption.UseVisualStyleBackColor = true;
             this.BesideSourceOption.Checked = true;
             this.BesideSourceOption.TabStop = true;
-            this.BesideSourceOption.CheckedChanged += new System.EventHandler(this.HandleFolderChanged);
+            this.BesideSourceOption.CheckedChanged += new System.EventHandler(this.OnBesideSourceChecked);
             // 
             // ChosenFolderOption
             // 
@@ -615,7 +615,7 @@ namespace PDF_to_Image_Converter
             this.ChosenFolderOption.TabIndex = 1;
             this.ChosenFolderOption.Text = "In a folder I choose";
             this.ChosenFolderOption.UseVisualStyleBackColor = true;
-            this.ChosenFolderOption.CheckedChanged += new System.EventHandler(this.ConvertPages);
+            this.ChosenFolderOption.CheckedChanged += new System.EventHandler(this.OnChosenFolderChecked);
             // 
             // OutputFolderLabel
             // 
@@ -656,7 +656,7 @@ namespace PDF_to_Image_Converter
             this.DpiTrackBar.Size = new System.Drawing.Size(180, 30);
             this.DpiTrackBar.TabIndex = 0;
             this.DpiTrackBar.Value = 3;
-            this.DpiTrackBar.ValueChanged += new System.EventHandler(this.UpdateOutputPath);
+            this.DpiTrackBar.ValueChanged += new System.EventHandler(this.OnDpiTrackBarChanged);
             // 
             // zoomLabel
             // 
@@ -674,8 +674,8 @@ namespace PDF_to_Image_Converter
             this.DpiTextBox.Size = new System.Drawing.Size(48, 20);
             this.DpiTextBox.TabIndex = 2;
             this.DpiTextBox.Text = "150";
-            this.DpiTextBox.TextChanged += new System.EventHandler(this.ConvertPdfToImages);
-            this.DpiTextBox.Leave += new System.EventHandler(this.OnPageNumberTextChanged);
+            this.DpiTextBox.TextChanged += new System.EventHandler(this.OnDpiTextChanged);
+            this.DpiTextBox.Leave += new System.EventHandler(this.OnDpiTextLeave);
             // 
             // dpiLabel
             // 
@@ -785,7 +785,7 @@ namespace PDF_to_Image_Converter
             // 
             // previewWorker
             // 
-            this.previewWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.btnConvert_Click);
+            this.previewWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.RenderPreviewPage);
             this.previewWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnLoadProgressCompleted);
             // 
             // frmMain
@@ -804,7 +804,7 @@ namespace PDF_to_Image_Converter
             this.MaximizeBox = false;
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.OnOutputFormatChanged);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.Shown += new System.EventHandler(this.OnShown);
             this.Activated += new System.EventHandler(this.HandleFormActivated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);

@@ -15,7 +15,7 @@ namespace PDF_to_Image_Converter
 		/// Turning a checked option off and back on raises CheckedChanged twice, so anything bound
 		/// to that event recomputes from the current selection without the user clicking.
 		/// </summary>
-		private void OnRangeOptionChanged(object e, EventArgs o)
+		private void OnMultiPageTiffOptionChanged(object sender, EventArgs e)
 		{
 			if (this.BesideSourceOption.Checked)
 			{
@@ -30,10 +30,10 @@ namespace PDF_to_Image_Converter
 			}
 		}
 
-		private void OnPageCellClick(object e, DataGridViewCellEventArgs o)
+		private void OnFileGridCellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// A row index below zero is the column header, which has no row to read.
-			if (o.RowIndex < 0)
+			if (e.RowIndex < 0)
 			{
 				return;
 			}
@@ -65,14 +65,14 @@ namespace PDF_to_Image_Converter
 			}
 		}
 
-		private void OnPageCellMouseDown(object e, DataGridViewCellMouseEventArgs o)
+		private void OnFileGridCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			if (o.RowIndex < 0)
+			if (e.RowIndex < 0)
 			{
 				return;
 			}
 
-			string t = this.FileGrid.Columns[o.ColumnIndex].Name;
+			string t = this.FileGrid.Columns[e.ColumnIndex].Name;
 			if (t == StringTable.StringLookup.GetString(4428))
 			{
 				// The cursor is assigned only when it differs, so repeated presses leave it
@@ -86,7 +86,7 @@ namespace PDF_to_Image_Converter
 
 			if (t == StringTable.StringLookup.GetString(4406))
 			{
-				DataGridViewRow row = this.FileGrid.Rows[o.RowIndex];
+				DataGridViewRow row = this.FileGrid.Rows[e.RowIndex];
 				if (frmMain.clsMessages.sPDFConverted == Convert.ToString(row.Cells[StringTable.StringLookup.GetString(880)].Value))
 				{
 					object g = row.Cells[StringTable.StringLookup.GetString(4238)].Value;
@@ -302,7 +302,7 @@ namespace PDF_to_Image_Converter
 
 			try
 			{
-				this.UpdateOutputPath(this, EventArgs.Empty);
+				this.OnDpiTrackBarChanged(this, EventArgs.Empty);
 			}
 			catch (Exception)
 			{

@@ -7,7 +7,7 @@ namespace PDF_to_Image_Converter
 	{
 		//Form events
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnRegisterClick(object e, System.EventArgs o)
+        private void OnActivateMenuClick(object sender, System.EventArgs e)
 		{
             // Each click opens a new, modeless registration form.
             frmRegister frmRegister = new frmRegister();
@@ -17,11 +17,11 @@ namespace PDF_to_Image_Converter
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnLayoutChanged(object e, System.Windows.Forms.LayoutEventArgs o)
 		{
-			UpdateOutputPath(this, System.EventArgs.Empty);
+			OnDpiTrackBarChanged(this, System.EventArgs.Empty);
 		}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void UpdateOutputPath(object e, System.EventArgs o)
+        private void OnDpiTrackBarChanged(object sender, System.EventArgs e)
 		{
 			// Compare before assigning so the text box is only written when the value differs;
 			// setting Text can raise change and layout events, and layout calls back here.

@@ -8,7 +8,7 @@ namespace PDF_to_Image_Converter
     public partial class frmMain : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ConvertPages(object e, EventArgs o)
+        private void OnChosenFolderChecked(object sender, EventArgs e)
         {
             int intDataGridRow;
 
@@ -106,7 +106,7 @@ namespace PDF_to_Image_Converter
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleFolderChanged(object e, EventArgs o)
+        private void OnBesideSourceChecked(object sender, EventArgs e)
         {
             int intDataGridRow;
 

@@ -11,7 +11,7 @@ namespace PDF_to_Image_Converter
 {
     public partial class frmMain : Form
     {
-        void ConvertPdfToImages(Object e, EventArgs o)
+        void OnDpiTextChanged(Object sender, EventArgs e)
         {
             // Non-numeric input ends here, so the Convert.ToInt64 calls below only ever see text
             // that parsed as an Int32.
@@ -137,7 +137,7 @@ namespace PDF_to_Image_Converter
             }
         }
 
-        void UpdateRangeGroupState(object e, EventArgs o)
+        void OnTiffOptionChanged(object sender, EventArgs e)
         {
             if (!this.TiffOption.Checked)
             {
@@ -146,53 +146,53 @@ namespace PDF_to_Image_Converter
             }
 
             this.TiffModeGroupBox.Enabled = true;
-            ReselectPageOptions();
+            ReapplyOutputFolderOption();
         }
 
-        void UpdateRangeOptions(object e, EventArgs o)
+        void OnBmpOptionChanged(object sender, EventArgs e)
         {
             if (!this.BmpOption.Checked)
             {
                 return;
             }
 
-            ReselectPageOptions();
+            ReapplyOutputFolderOption();
         }
 
-        void UpdatePageOptions(object e, EventArgs o)
+        void OnPngOptionChanged(object sender, EventArgs e)
         {
             if (!this.PngOption.Checked)
             {
                 return;
             }
 
-            ReselectPageOptions();
+            ReapplyOutputFolderOption();
         }
 
-        void SyncOptionStates(object e, EventArgs o)
+        void OnGifOptionChanged(object sender, EventArgs e)
         {
             if (!this.GifOption.Checked)
             {
                 return;
             }
 
-            ReselectPageOptions();
+            ReapplyOutputFolderOption();
         }
 
-        void ApplyRadioSelection(object e, EventArgs o)
+        void OnJpegOptionChanged(object sender, EventArgs e)
         {
             if (!this.JpegOption.Checked)
             {
                 return;
             }
 
-            ReselectPageOptions();
+            ReapplyOutputFolderOption();
         }
 
         /// <summary>
         /// Only options that are already checked are toggled; an unchecked one stays unchecked.
         /// </summary>
-        void ReselectPageOptions()
+        void ReapplyOutputFolderOption()
         {
             // Unchecking and rechecking raises the CheckedChanged handlers again, so the page
             // choice is reapplied after the format changed.
@@ -209,14 +209,14 @@ namespace PDF_to_Image_Converter
             }
         }
 
-        void CancelConversion(Object e, EventArgs o)
+        void OnConvertMenuClick(Object sender, EventArgs e)
         {
             // Cancelling is routed through the Convert button's click handler rather than stopping
             // work here.
             this.ConvertButton.PerformClick();
         }
 
-        void btnConvert_Click(Object e, DoWorkEventArgs o)
+        void RenderPreviewPage(Object sender, DoWorkEventArgs e)
         {
             if (FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value != null
                 && !String.IsNullOrEmpty(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value.ToString()))

@@ -16,7 +16,7 @@ namespace PDF_to_Image_Converter
     public partial class frmMain : System.Windows.Forms.Form
     {
         #region "Events"
-        void OnConvertClick(object sender, EventArgs e)
+        void OnFileSelectionChanged(object sender, EventArgs e)
         {
             PdfReader reader = null;
             // Lets pending UI messages run before the grid and trackbar are rewritten.
@@ -204,7 +204,7 @@ namespace PDF_to_Image_Converter
         }
         #endregion
         #region "Radio Check Box Control"
-        void UpdateRadioButtons(object sender, EventArgs e)
+        void OnSinglePageTiffOptionChanged(object sender, EventArgs e)
         {
             if (BesideSourceOption.Checked)
             {

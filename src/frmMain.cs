@@ -174,7 +174,7 @@ public partial class frmMain : Form
         registerMenuItem.Enabled = true;
     }  
 
-    private void OnOutputFormatChanged(object sender, EventArgs e)
+    private void frmMain_Load(object sender, EventArgs e)
     {
         // Every change of output format resets the BMP and even-pages options and the title and
         // preview-button text.
@@ -184,12 +184,12 @@ public partial class frmMain : Form
         JpegOption.Checked = true;
     }
 
-    private void OnHelpMenuClick(object sender, EventArgs e)
+    private void OnExitMenuClick(object sender, EventArgs e)
     {
         Application.Exit();
     }
 
-    private void OnPageNumberTextChanged(object sender, EventArgs e)
+    private void OnDpiTextLeave(object sender, EventArgs e)
     {
         if (!string.IsNullOrEmpty(DpiTextBox.Text))
         {
@@ -245,7 +245,7 @@ public partial class frmMain : Form
         }
     }
 
-    private void OnSupportMailClick(object sender, EventArgs e)
+    private void OnAboutMenuClick(object sender, EventArgs e)
     {
         MessageBox.Show(string.Concat(new string[] {
             Application.ProductName, StringTable.StringLookup.GetString(186),
@@ -276,17 +276,17 @@ public partial class frmMain : Form
         SetControlsEnabled(false);
     }
 
-    private void OnSetupButtonClick(object sender, EventArgs e)
+    private void OnAddFilesMenuClick(object sender, EventArgs e)
     {
         addFilesButton.PerformClick();
     }
 
-    private void OnPurchaseMenuClick(object sender, EventArgs e)
+    private void OnBannerClick(object sender, EventArgs e)
     {
         Process.Start(StringTable.StringLookup.GetString(354));
     }
 
-    private void OnAboutMenuClick(object sender, EventArgs e)
+    private void OnSupportMenuClick(object sender, EventArgs e)
     {
         Process.Start(StringTable.StringLookup.GetString(458));
     }
@@ -303,7 +303,7 @@ public partial class frmMain : Form
 
     // 
     //
-    private void registerToolStripMenuItem1_Click(object sender, EventArgs e)
+    private void OnRegisterMenuClick(object sender, EventArgs e)
     {
         //
         frmRegister registerWin = new frmRegister();

@@ -288,7 +288,7 @@ namespace PDF_to_Image_Converter
 				SetAutoSizeRowsMode(FileGrid, DataGridViewAutoSizeRowsMode.None);
 				SetRowHeadersWidthSizeMode(FileGrid, DataGridViewRowHeadersWidthSizeMode.DisableResizing);
 				SetCellStyleFont(GetDefaultCellStyle(FileGrid), new Font(StringTable.StringLookup.Get(3994), 12f, GraphicsUnit.Point));
-				trialDaysUsed = ConvertValue(GetTrackBarValue(DpiTrackBar));
+				initialDpiStep = ConvertValue(GetTrackBarValue(DpiTrackBar));
 				ActivateForm(this);
 			}
 			catch (Exception)

@@ -290,10 +290,10 @@ namespace PDF_to_Image_Converter
 
             // Clamped to at most 95 and never below the previous value, so the bar only moves
             // forward and stays short of done while the worker runs. Each file counts 100 ×
-            // FileWeight, plus a share of the current one: e.g. with pageCount 10, last page 3 and
-            // PageTotalOffset 4, the share is 100 × (4 + 5) / 20 = 45; with FileWeight 1 over 2
+            // FilesDone, plus a share of the current one: e.g. with pageCount 10, last page 3 and
+            // ConvertingPage 4, the share is 100 × (4 + 5) / 20 = 45; with FilesDone 1 over 2
             // rows that gives (100 + 45) / 2 = 72.
-            this.ProgressPercent = Math.Min(95u, Math.Max(this.ProgressPercent, (100u * this.FileWeight + 100u * (uiLastConvertedPage + 1u + (this.PageTotalOffset + 1u)) / (2u * this.pageCount)) / (uint)this.FileGrid.RowCount));
+            this.ProgressPercent = Math.Min(95u, Math.Max(this.ProgressPercent, (100u * this.FilesDone + 100u * (uiLastConvertedPage + 1u + (this.ConvertingPage + 1u)) / (2u * this.pageCount)) / (uint)this.FileGrid.RowCount));
 
             this.objfrmProgressConversion.lblText.Text = string.Concat(new object[] { StringTable.StringLookup.GetString(4080), Path.GetFileName(this.CurrentFileName), StringTable.StringLookup.GetString(4112), this.ProgressPercent, StringTable.StringLookup.GetString(4130) });
             this.objfrmProgressConversion.lblText.Left = (this.objfrmProgressConversion.grpStatusText.Width - this.objfrmProgressConversion.lblText.Width) / 2;

@@ -25,15 +25,15 @@ namespace PDF_to_Image_Converter {
                     // from an earlier row can't be taken for this document's pages.
                     EmptyDir(sTempPath);
                     ProgressPercent = 0u;
-                    // Progress state is reset per row: the row index goes into FileWeight and the
-                    // page index into PageTotalOffset.
-                    FileWeight = Convert.ToUInt32(t);
-                    OutputPrefix = Convert.ToString(row.Cells[StringTable.StringLookup.GetString(862)].Value);
+                    // Progress state is reset per row: the row index goes into FilesDone and the
+                    // page index into ConvertingPage.
+                    FilesDone = Convert.ToUInt32(t);
+                    SourceFile = Convert.ToString(row.Cells[StringTable.StringLookup.GetString(862)].Value);
                     DataGridViewCell passwordCell = row.Cells[StringTable.StringLookup.GetString(976)];
-                    pageCount = GetPageCount(OutputPrefix, Convert.ToString(passwordCell.Value));
+                    pageCount = GetPageCount(SourceFile, Convert.ToString(passwordCell.Value));
                     // The page count is read before the readiness check. A row that fails here
                     // only gets a red status, and the loop moves on to the next row.
-                    if (!IsFileReady(OutputPrefix)) {
+                    if (!IsFileReady(SourceFile)) {
                         statusCell.Value = StringTable.StringLookup.GetString(4546);
                         statusCell.Style.ForeColor = Color.Red;
                         statusCell.Style.SelectionForeColor = Color.Red;
@@ -47,11 +47,11 @@ namespace PDF_to_Image_Converter {
                     // A null password and an empty password produce the same argument list. Only a
                     // non-empty value adds the password argument ahead of the input path.
                     if (passwordCell.Value == null) {
-                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
+                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), SourceFile, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
                     } else if (string.IsNullOrEmpty(Convert.ToString(passwordCell.Value))) {
-                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
+                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4188), SourceFile, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
                     } else {
-                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4220), Convert.ToString(row.Cells[StringTable.StringLookup.GetString(976)].Value), StringTable.StringLookup.GetString(4196), OutputPrefix, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
+                        RunHiddenProcess(converterPath, string.Concat(new string[] { StringTable.StringLookup.GetString(4608), extraOption, StringTable.StringLookup.GetString(4220), Convert.ToString(row.Cells[StringTable.StringLookup.GetString(976)].Value), StringTable.StringLookup.GetString(4196), SourceFile, StringTable.StringLookup.GetString(4196), OutputFolder, StringTable.StringLookup.GetString(4206), DpiTextBox.Text }));
                     }
                     string firstPagePath = string.Concat(OutputFolder, StringTable.StringLookup.GetString(3966), 1.ToString(StringTable.StringLookup.GetString(4052)), StringTable.StringLookup.GetString(4068));
                     // If page 1 was not rendered, the external tool is taken to have failed for
@@ -80,9 +80,9 @@ namespace PDF_to_Image_Converter {
                     bool pageMissing = false;
                     // The multipage file sits in the output folder. Its name is the input's name
                     // without extension, followed by the lowercased text of TiffOption.
-                    string multiPagePath = Path.GetFullPath(string.Concat(Path.Combine(outputDir, Path.GetFileNameWithoutExtension(OutputPrefix)), StringTable.StringLookup.GetString(122), TiffOption.Text.ToLower()));
+                    string multiPagePath = Path.GetFullPath(string.Concat(Path.Combine(outputDir, Path.GetFileNameWithoutExtension(SourceFile)), StringTable.StringLookup.GetString(122), TiffOption.Text.ToLower()));
                     for (uint y = 0u; y < pageCount; y++) {
-                        PageTotalOffset = y;
+                        ConvertingPage = y;
                         string renderedPagePath = string.Concat(OutputFolder, StringTable.StringLookup.GetString(3966), (y + 1u).ToString(StringTable.StringLookup.GetString(4052)), StringTable.StringLookup.GetString(4068));
                         if (!File.Exists(renderedPagePath)) {
                             statusCell.Value = clsMessages.sFileCreateFail;

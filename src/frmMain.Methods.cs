@@ -145,7 +145,7 @@ namespace PDF_to_Image_Converter
 
             try
             {
-                OutputPrefix = FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString();
+                SourceFile = FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(862)].Value.ToString();
 
                 // The preview path must be free before rendering; if the old file cannot be
                 // deleted the page is not rendered.

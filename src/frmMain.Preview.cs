@@ -228,7 +228,7 @@ namespace PDF_to_Image_Converter
                     StringTable.StringLookup.GetString(4158), this.CurrentPage + 1u,
                     StringTable.StringLookup.GetString(4176), this.CurrentPage + 1u,
                     StringTable.StringLookup.GetString(4220), EscapeArgument(FileGrid.Rows[0].Cells[StringTable.StringLookup.GetString(976)].Value.ToString()),
-                    StringTable.StringLookup.GetString(4196), EscapeArgument(this.OutputPrefix),
+                    StringTable.StringLookup.GetString(4196), EscapeArgument(this.SourceFile),
                     StringTable.StringLookup.GetString(4196), EscapeArgument(this.OutputFolder),
                     StringTable.StringLookup.GetString(4206), 100
                 }));
@@ -239,7 +239,7 @@ namespace PDF_to_Image_Converter
             {
                 StringTable.StringLookup.GetString(4158), this.CurrentPage + 1u,
                 StringTable.StringLookup.GetString(4176), this.CurrentPage + 1u,
-                StringTable.StringLookup.GetString(4188), EscapeArgument(this.OutputPrefix),
+                StringTable.StringLookup.GetString(4188), EscapeArgument(this.SourceFile),
                 StringTable.StringLookup.GetString(4196), EscapeArgument(this.OutputFolder),
                 StringTable.StringLookup.GetString(4206), 100
             }));

@@ -12,17 +12,17 @@ public partial class frmMain : Form
 
     // Create Private and Public Variables
     private uint CurrentPage;
-    private string OutputPrefix;
-    private UInt32 PageTotalOffset;
+    private string SourceFile;
+    private UInt32 ConvertingPage;
     private UInt32 pageCount;
-    private UInt32 FileWeight;
+    private UInt32 FilesDone;
     private String outputFolder;
     private String OutputFolder;
     private UInt32 ProgressPercent;
     public static String sKey;
     private static String sUseKey;
     private String CurrentFileName;
-    private UInt32 trialDaysUsed;
+    private UInt32 initialDpiStep;
     public static String sEMail;
     /// <summary>
     /// Step between resolution values: the textbox range is ZoomBase to ZoomBase times the trackbar

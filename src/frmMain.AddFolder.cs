@@ -301,7 +301,7 @@ namespace PDF_to_Image_Converter
 
         private void OnShown(object sender, EventArgs e)
         {
-            // The output path is filled in once the form is first shown.
+            // The DPI box is filled in from the track bar once the form is first shown.
             this.OnDpiTrackBarChanged(this, EventArgs.Empty);
         }
     }

@@ -256,7 +256,7 @@ namespace PDF_to_Image_Converter
 		}
 
 		/// <summary>
-		/// Re-raises the page-range events and refreshes the output path, then enables or disables
+		/// Re-raises the output folder options' events and syncs the DPI box, then enables or disables
 		/// the controls. Each step has its own try, so one failure does not stop the remaining
 		/// steps.
 		/// </summary>

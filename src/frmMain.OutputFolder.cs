@@ -18,13 +18,13 @@ namespace PDF_to_Image_Converter
             }
 
             // The folder is checked before the dialog and again after it, so a dialog that returns
-            // OK with an unusable path still ends with the all-pages option reset and no grid
+            // OK with an unusable path still ends with the beside-source option set and no grid
             // change.
             if (IsNullOrEmpty(outputFolderDialog.SelectedPath))
             {
                 if (DialogResult.OK != outputFolderDialog.ShowDialog())
                 {
-                    // On cancel, the all-pages option is set back on. Every early exit in this
+                    // On cancel, the beside-source option is set back on. Every early exit in this
                     // branch does the same, so the form is never left on the folder choice without
                     // a usable folder.
                     BesideSourceOption.Checked = true;
@@ -110,7 +110,7 @@ namespace PDF_to_Image_Converter
         {
             int intDataGridRow;
 
-            // This handler only acts in all-pages mode. In that mode it clears the chosen folder,
+            // This handler only acts in beside-source mode. In that mode it clears the chosen folder,
             // so targets are built beside each source file.
             if (!BesideSourceOption.Checked)
             {

@@ -194,7 +194,7 @@ namespace PDF_to_Image_Converter
         /// </summary>
         void ReapplyOutputFolderOption()
         {
-            // Unchecking and rechecking raises the CheckedChanged handlers again, so the page
+            // Unchecking and rechecking raises the CheckedChanged handlers again, so the folder
             // choice is reapplied after the format changed.
             if (this.BesideSourceOption.Checked)
             {
@@ -211,8 +211,7 @@ namespace PDF_to_Image_Converter
 
         void OnConvertMenuClick(Object sender, EventArgs e)
         {
-            // Cancelling is routed through the Convert button's click handler rather than stopping
-            // work here.
+            // The menu item converts through the Convert button's click handler.
             this.ConvertButton.PerformClick();
         }
 

@@ -176,8 +176,7 @@ public partial class frmMain : Form
 
     private void frmMain_Load(object sender, EventArgs e)
     {
-        // Every change of output format resets the BMP and even-pages options and the title and
-        // preview-button text.
+        // On load the title and banner text are set and the TIFF, then the JPEG option checked.
         this.Text = Application.ProductName;
         bannerButton.Text = StringTable.StringLookup.GetString(0) + Application.ProductName;
         TiffOption.Checked = true;
